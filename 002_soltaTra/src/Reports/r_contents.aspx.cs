@@ -1,0 +1,61 @@
+namespace soltaTra.Reports
+{
+	using System;
+	using System.Web;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+
+	/// <summary>
+	///	r_contents 的摘要说明。
+	/// </summary>
+	public class r_contents : System.Web.UI.Page
+	{
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			string folderPath = Request.ServerVariables["Query_String"].Trim();
+			if(IsLocalUrl(folderPath))
+				Response.Redirect(folderPath);
+		}
+
+		private static bool IsLocalUrl(string url)
+		{
+			if(url == null || url.Length == 0)
+				return false;
+			for(int i = 0; i < url.Length; i++)
+			{
+				if(url[i] < ' ')
+					return false;
+			}
+			if(url.Length > 1 && (url[0] == '/' || url[0] == '\\') && (url[1] == '/' || url[1] == '\\'))
+				return false;
+			int colon = url.IndexOf(':');
+			if(colon >= 0)
+			{
+				int sep = url.IndexOfAny(new char[] {'/', '\\', '?', '#'});
+				if(sep < 0 || colon < sep)
+					return false;
+			}
+			return true;
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+
+namespace soltaTra.SALE
+{
+	/// <summary>
+	/// customerList 的摘要说明。
+	/// </summary>
+	public class customerList : System.Web.UI.Page
+	{
+        functionClass.DataBaseLink db = new functionClass.DataBaseLink();
+        protected System.Web.UI.WebControls.Repeater customerListRp;
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			// 在此处放置用户代码以初始化页面
+            string sqlstr = "select * from customer ";
+
+            DataTable dt = db.ExecuteQueryReturnTable(sqlstr);
+            this.customerListRp.DataSource = dt;
+            this.customerListRp.DataBind();
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+
+
+
+
+namespace soltaTra.admin
+{
+	/// <summary>
+	/// selectModalDialog.
+	/// </summary>
+	public class selectModalDialog : System.Web.UI.Page
+	{
+		/// <summary>
+		/// 页面装载...
+		/// </summary>
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+
+		#region Web 窗体设计器生成的代码
+		/// <summary>
+		/// Page_Load is attached here during Init and does nothing, so the page shows only its
+		/// markup.
+		/// </summary>
+		override protected void OnInit(EventArgs e)
+		{
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

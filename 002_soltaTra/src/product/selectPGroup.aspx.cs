@@ -1,0 +1,56 @@
+namespace soltaTra.product
+{
+	using System;
+	using System.Data;
+	using System.Web;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+	using ralmeVex_Bll;
+	using soltaTra.public_aspx;
+
+	/// <summary>
+	///	selectPGroup 的摘要说明。
+	/// </summary>
+	
+	public class selectPGroup : System.Web.UI.Page
+	{
+		protected System.Web.UI.WebControls.Repeater productGroupListRp;
+
+		functionClass.DataBaseLink db = new functionClass.DataBaseLink();
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			try
+			{
+				string sql = "select * from productGroup";
+				DataTable dt = db.ExecuteQueryReturnTable(sql);
+				productGroupListRp.DataSource = dt;
+				productGroupListRp.DataBind();
+			}
+			catch(Exception)
+			{
+				Response.Write("<script>alert('产品分组初始化出错');window.close();</script>");
+			}
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

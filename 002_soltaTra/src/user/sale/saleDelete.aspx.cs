@@ -1,0 +1,50 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using functionClass;
+
+namespace soltaTra.user.sale
+{
+	public class saleDelete : System.Web.UI.Page
+	{
+
+		DataBaseLink db = new DataBaseLink();
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			try
+			{
+				string sql = "delete from saleList where formid=" + Convert.ToInt32(Request.QueryString["id"]) + " and fromClass = '" + Session["areaID"].ToString().Trim().Replace("'", "''") + "'";
+				db.ExecuteTransaction(sql);
+				Response.Write("<script>window.close();</script>");
+			}
+			catch(Exception)
+			{
+				Response.Write("<script>alert('删除销售记录信息出错');window.close();</script>");
+			}
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}
