@@ -168,6 +168,14 @@ namespace functionClass
 		/// </summary>
 		public void ExecuteTransaction(string Query)
 		{
+			ExecuteTransaction(Query, new SqlParameter[0]);
+		}
+
+		/// <summary>
+		/// The same, with the statement's values as parameters on its own command.
+		/// </summary>
+		public void ExecuteTransaction(string Query, params SqlParameter[] Parameters)
+		{
 			if(objConn.State == (System.Data.ConnectionState)ConnectionState.Closed)
 				objConn.Open();
 			SqlTransaction TnTransation = objConn.BeginTransaction();
@@ -177,6 +185,7 @@ namespace functionClass
 				objComm.Connection = objConn;
 				objComm.CommandText = Query;
 				objComm.Transaction = TnTransation; 
+				objComm.Parameters.AddRange(Parameters);
 				objComm.ExecuteNonQuery();
 				TnTransation.Commit();
 			}

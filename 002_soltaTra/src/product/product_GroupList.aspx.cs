@@ -5,8 +5,6 @@ namespace soltaTra.product
 	using System.Web;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
-	using ralmeVex_Bll;
-	using soltaTra.public_aspx;
 	
 	/// <summary>
 	///	product_GroupList 的摘要说明。

@@ -5,7 +5,6 @@ namespace soltaTra.product
 	using System.Web;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
-	using ralmeVex_Bll;
 	using System.Data.SqlClient;
 	
 
