@@ -4,7 +4,8 @@
 #
 #   ./start.sh         serve on http://127.0.0.1:${WEB_PORT:-8080}/ until Ctrl-C; the database is
 #                      002_soltaTra/db/soltaTra.db, made from db/schema.sql when it is missing
-#   ./start.sh test    the same on free ports with a fresh database, run the tests, stop
+#   ./start.sh test    the same on free ports with a fresh database, run the tests, stop (further
+#                      arguments go to dotnet test, e.g. --filter SysManageTests)
 set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
@@ -62,7 +63,7 @@ if [ "$code" != 200 ]; then
 fi
 
 if [ "$mode" = test ]; then
-	SITE_URL=$url WEB_ROOT=$root/002_soltaTra/src dotnet test tests/soltaTra.Tests.csproj --no-build -nologo
+	SITE_URL=$url WEB_ROOT=$root/002_soltaTra/src dotnet test tests/soltaTra.Tests.csproj --no-build -nologo "${@:2}"
 else
 	echo "The site is served at ${url}default.aspx (Ctrl-C stops it)"
 	wait

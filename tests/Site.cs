@@ -107,9 +107,9 @@ namespace soltaTra.Tests
 				return Command(connection, sql, values).ExecuteScalar();
 		}
 
-		public static int Count(string table)
+		public static int Count(string from)
 		{
-			return Convert.ToInt32(Scalar("select count(*) from " + table));
+			return Convert.ToInt32(Scalar("select count(*) from " + from));
 		}
 
 		public static DataTable Table(string sql, params object[] values)
