@@ -1,0 +1,13 @@
+<%@ Page language="c#" Codebehind="deptAdd.aspx.cs" AutoEventWireup="false" Inherits="soltaTra.sysManage.deptAdd" %>
+<html>
+<head><title>添加部门</title></head>
+<body>
+<form id="Form1" method="post" runat="server">
+<table>
+<tr><td>部门编号*</td><td><asp:TextBox id="deptID" runat="server" /></td></tr>
+<tr><td>部门名称*</td><td><asp:TextBox id="deptName" runat="server" /></td></tr>
+</table>
+<asp:Button id="saveBtn" runat="server" Text="保存" />
+</form>
+</body>
+</html>
