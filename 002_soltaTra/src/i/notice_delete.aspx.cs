@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -13,10 +14,25 @@ namespace soltaTra.i
 	/// </summary>
 	public class notice_delete : System.Web.UI.Page
 	{
-		
+		DataBaseLink db = new DataBaseLink();
+
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			
+			try
+			{
+				// A missing or non-numeric id throws and ends in the catch; the formid goes in
+				// as a parameter.
+				string formID = Request.QueryString["id"].Trim();
+				string sqlstr = "delete from oa_notice where formid=@formid";
+				db.ExecuteTransaction(sqlstr, new SqlParameter("@formid", Convert.ToInt32(formID)));
+
+				// Closing the window is the only success signal.
+				Response.Write("<script>window.close();</script>");
+			}
+			catch
+			{
+				Response.Write("<script>alert('删除公告信息失败');window.close();</script>");
+			}
 		}
 
 		#region Web 窗体设计器生成的代码
