@@ -1,8 +1,10 @@
 using System;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
+using System.Xml;
 
 namespace soltaTra
 {
@@ -12,6 +14,7 @@ namespace soltaTra
     public class Install : System.Web.UI.Page
     {
         functionClass.GetVolInfo getVol = new functionClass.GetVolInfo();
+        functionClass.DataBaseLink db = new functionClass.DataBaseLink();
         protected System.Web.UI.WebControls.Button regBtn;
         protected System.Web.UI.WebControls.TextBox CCName;
         protected System.Web.UI.WebControls.TextBox CSName;
@@ -114,8 +117,36 @@ namespace soltaTra
 
         private void regBtn_Click(object sender, System.EventArgs e)
         {
-            
+            try
+            {
+                //注册信息:字段名与表单所填的值
+                string[] names = { "CCName", "CSName", "area", "CMode", "CBuss", "windowSN", "regDate", "license" };
+                string[] values = { CCName.Text, CSName.Text, area.Text, CMode.SelectedItem.Text, CBuss.SelectedItem.Text,
+                                    windowSN.Text, regDate.Text, license.Text };
 
+                //写入公司信息,并写入安装标记文件(default.aspx据此判断系统已安装)
+                SqlParameter[] parameters = new SqlParameter[names.Length];
+                XmlDocument xmlDoc = new XmlDocument();
+                XmlElement root = xmlDoc.CreateElement("RalmeVexLicense");
+                xmlDoc.AppendChild(root);
+                for (int i = 0; i < names.Length; i++)
+                {
+                    parameters[i] = new SqlParameter("@" + names[i], values[i]);
+                    XmlElement item = xmlDoc.CreateElement(names[i]);
+                    item.InnerText = values[i];
+                    root.AppendChild(item);
+                }
+                string cmdText = "insert into company(formid,CCName,CSName,area,CMode,CBuss,windowSN,regDate,license)"
+                    + "values(1,@CCName,@CSName,@area,@CMode,@CBuss,@windowSN,@regDate,@license)";
+                db.ExecuteTransaction(cmdText, parameters);
+                xmlDoc.Save(Server.MapPath("admin/RalmeVexLicenseXml.XML"));
+            }
+            catch (Exception)
+            {
+                Response.Write("<script>alert('系统注册失败');</script>");
+                return;
+            }
+            Response.Redirect("default.aspx");
         }
 	}
 }

@@ -1,0 +1,1 @@
+<%@ Page language="c#" Codebehind="checkCode.aspx.cs" AutoEventWireup="false" Inherits="soltaTra.checkcode" %>
