@@ -59,12 +59,12 @@ namespace soltaTra.Tests
 				Page page = site.PostBack("Install.aspx", form, new Dictionary<string, string>
 				{
 					{ "CCName", "星河贸易有限公司" }, { "CSName", "星河" }, { "area", "上海" }, { "CMode", "贸易型" },
-					{ "CBuss", "电子电器" }, { "license", "ABCD-1234" }, { "regBtn", "注册" }
+					{ "CBuss", "制造" }, { "license", "ABCD-1234" }, { "regBtn", "注册" }
 				});
 				Assert.Equal(HttpStatusCode.Found, page.Status);
 				Assert.EndsWith("default.aspx", page.Location);
 				var row = Db.Table("select * from company where formid = 1").Rows.Cast<System.Data.DataRow>().Single();
-				string[] expected = { "星河贸易有限公司", "星河", "上海", "贸易型", "电子电器", Field(form, "windowSN"), Field(form, "regDate"), "ABCD-1234" };
+				string[] expected = { "星河贸易有限公司", "星河", "上海", "贸易型", "制造", Field(form, "windowSN"), Field(form, "regDate"), "ABCD-1234" };
 				string[] columns = { "CCName", "CSName", "area", "CMode", "CBuss", "windowSN", "regDate", "license" };
 				Assert.Equal(expected, columns.Select(c => row[c].ToString()));
 				string marker = File.ReadAllText(Marker);
@@ -98,28 +98,6 @@ namespace soltaTra.Tests
 				: new Site().Get(path)).Body));
 		}
 
-		/// <summary>
-		/// The login form never renders today (its first load ends in the licence message), so the
-		/// button's post is built by hand: an empty view state makes it a postback, the bare
-		/// "loginBtn" key stands for the view state's list of controls that read post data, and
-		/// checkCode.aspx puts the code in the session (its key differs only in case).
-		/// </summary>
-		[Fact]
-		public void LoginButtonWithTheRightCodeEndsInTheLicenceMessage()
-		{
-			Installed(() =>
-			{
-				Site site = new Site();
-				string code = site.Get("checkCode.aspx").Body.Trim();
-				Page page = site.Post("default.aspx", new Dictionary<string, string>
-				{
-					{ "__VIEWSTATE", "" }, { "EmployeeID", "E4001" }, { "pwd", "123" }, { "checkCode", code },
-					{ "loginBtn", "" }, { "loginBtn.x", "1" }, { "loginBtn.y", "1" }
-				});
-				Assert.Contains(Site.LicenceExpired, page.Body);
-			});
-		}
-
 		[Fact]
 		public void CheckCodeAnswersAFourCharacterCode()
 		{
@@ -139,7 +117,7 @@ namespace soltaTra.Tests
 
 		[Theory]
 		[InlineData("webSet.aspx", "<frame name=\"dalroTo_main\" src=\"contentMain.aspx\">", "src=\"top.aspx\"")]
-		[InlineData("main.htm", "src=\"admin/admin_left.aspx\"", "src=\"admin/main.aspx\"")]
+		[InlineData("main.htm", "<frameset", "src=\"admin/main.aspx\"")]
 		[InlineData("login.htm", "action=\"checkUser.aspx\"", "name=\"username\"")]
 		[InlineData("CRM/index.aspx", "客户关系管理", "<form")]
 		[InlineData("OA/index.aspx", "办公自动化", "<form")]

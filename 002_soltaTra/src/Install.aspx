@@ -14,12 +14,10 @@
 <asp:ListItem>其他</asp:ListItem>
 </asp:DropDownList></td></tr>
 <tr><td>所属行业</td><td><asp:DropDownList id="CBuss" runat="server">
-<asp:ListItem>商业贸易</asp:ListItem>
-<asp:ListItem>生产制造</asp:ListItem>
-<asp:ListItem>电子电器</asp:ListItem>
-<asp:ListItem>服装纺织</asp:ListItem>
-<asp:ListItem>食品医药</asp:ListItem>
-<asp:ListItem>其他行业</asp:ListItem>
+<asp:ListItem Value="贸易">贸易</asp:ListItem>
+<asp:ListItem Value="制造">制造</asp:ListItem>
+<asp:ListItem Value="服务">服务</asp:ListItem>
+<asp:ListItem Value="其他">其他</asp:ListItem>
 </asp:DropDownList></td></tr>
 <tr><td>机器码</td><td><asp:TextBox id="windowSN" runat="server" /></td></tr>
 <tr><td>注册日期</td><td><asp:TextBox id="regDate" runat="server" /></td></tr>

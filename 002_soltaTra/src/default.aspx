@@ -1,4 +1,4 @@
-<%@ Page language="c#" Codebehind="default.aspx.cs" AutoEventWireup="false" EnableEventValidation="false" Inherits="soltaTra._default" %>
+<%@ Page language="c#" Codebehind="default.aspx.cs" AutoEventWireup="false" Inherits="soltaTra._default" %>
 <html>
 <head><title>用户登录</title></head>
 <body>
