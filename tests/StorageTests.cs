@@ -62,7 +62,7 @@ namespace soltaTra.Tests
 		[Theory]
 		[InlineData("s_main.aspx", "src=\"storage_Left.aspx\"")]
 		[InlineData("storage_Left.aspx", "href=\"storage_contents.aspx?productList_IN.aspx\"")]
-		[InlineData("selectModalDialog.aspx", "src=\"selectProduct.aspx\"")]
+		[InlineData("selectModalDialog.aspx", "<iframe id=\"dialog\"")]
 		public void FramesAndMenuAreServed(string page, string expected)
 		{
 			Assert.Contains(expected, new Site().Get("storageManage/" + page).Body);

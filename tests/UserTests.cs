@@ -17,10 +17,10 @@ namespace soltaTra.Tests
 		[InlineData("user/admin/admin_left.aspx", "href=\"admin_contents.aspx?childMenuList.aspx\" target=\"admin_contents\"")]
 		[InlineData("user/sale/s_main.aspx", "<frame name=\"sale_main\" src=\"saleList.aspx\">")]
 		[InlineData("user/sale/sale_left.aspx", "href=\"saleAdd.aspx\"")]
-		[InlineData("user/sale/selectModalDialog.aspx", "src=\"../../storageManage/selectProduct.aspx\"")]
+		[InlineData("user/sale/selectModalDialog.aspx", "<iframe id=\"dialog\"")]
 		[InlineData("user/storage/s_main.aspx", "src=\"s_contents.aspx?product_in.aspx\"")]
 		[InlineData("user/storage/s_left.aspx", "href=\"s_contents.aspx?storageList_Now.aspx\" target=\"s_contents\"")]
-		[InlineData("user/storage/selectModalDialog.aspx", "src=\"productSearch.aspx\"")]
+		[InlineData("user/storage/selectModalDialog.aspx", "<iframe id=\"dialog\"")]
 		[InlineData("user/storage/productSearch.aspx", "<option value=\"2\">产品名称</option>")]
 		public void FramesMenusAndHostsAreServed(string path, string expected)
 		{

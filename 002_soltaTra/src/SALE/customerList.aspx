@@ -4,7 +4,7 @@
 <script>
 // Puts the chosen customer's name into the opener's (saleAdd's) field "customer", then closes.
 function pick(a) {
-	var w = top.opener || top.dialogArguments, d = w && (w.document || w), f = d && d.getElementById('customer');
+	var f = top.opener.document.getElementById('customer');
 	if (f) f.value = a.parentNode.parentNode.cells[1].innerText;
 	top.close();
 	return false;

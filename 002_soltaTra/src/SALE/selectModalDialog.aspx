@@ -2,6 +2,7 @@
 <html>
 <head><title>选择客户</title></head>
 <body>
-<iframe src="customerList.aspx" width="100%" height="100%" frameborder="0"></iframe>
+<iframe id="dialog" width="100%" height="400" frameborder="0"></iframe>
+<script>document.getElementById('dialog').src = location.search.substring(1);</script>
 </body>
 </html>

@@ -2,11 +2,7 @@
 <html>
 <head><title>个人办公</title></head>
 <body>
-<iframe id="dialog" name="dialog" width="100%" height="100%" frameborder="0"></iframe>
-<script>
-// Hosts the page named by the raw query string (e.g. selectModalDialog.aspx?viewNotice.aspx?id=12), relative addresses only.
-var page = location.search.substring(1).replace(/\\/g, '/');
-if (page.indexOf(':') < 0 && page.indexOf('//') != 0) document.getElementById('dialog').src = page;
-</script>
+<iframe id="dialog" width="100%" height="400" frameborder="0"></iframe>
+<script>document.getElementById('dialog').src = location.search.substring(1);</script>
 </body>
 </html>

@@ -2,10 +2,7 @@
 <html>
 <head><title>请选择</title></head>
 <body>
-<iframe name="pick" width="100%" height="400" frameborder="0"></iframe>
-<script>
-var page = location.search.substring(1);
-if (/^\w+\.aspx/.test(page)) pick.location = page;
-</script>
+<iframe id="dialog" width="100%" height="400" frameborder="0"></iframe>
+<script>document.getElementById('dialog').src = location.search.substring(1);</script>
 </body>
 </html>

@@ -6,9 +6,9 @@
 // skipped), from the chosen row's cells in this order, then closes.
 function pick(a) {
 	var ids = ['pCode', 'productName', 'productTypeID', 'productTypeName', 'productSpec'];
-	var cells = a.parentNode.parentNode.cells, w = top.opener || top.dialogArguments, d = w && (w.document || w);
+	var cells = a.parentNode.parentNode.cells, d = top.opener.document;
 	for (var i = 0; i < ids.length; i++) {
-		var f = d && d.getElementById(ids[i]);
+		var f = d.getElementById(ids[i]);
 		if (f) f.value = cells[i].innerText;
 	}
 	top.close();

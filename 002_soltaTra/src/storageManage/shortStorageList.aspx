@@ -4,9 +4,9 @@
 <script>
 // Fills the opener's fields named like the columns of the chosen row, then closes.
 function pick(a, ids) {
-	var cells = a.parentNode.parentNode.cells, w = top.opener || top.dialogArguments, d = w && (w.document || w);
+	var cells = a.parentNode.parentNode.cells, d = top.opener.document;
 	for (var i = 0; i < ids.length; i++) {
-		var f = d && d.getElementById(ids[i]);
+		var f = d.getElementById(ids[i]);
 		if (f) f.value = cells[i].innerText;
 	}
 	top.close();

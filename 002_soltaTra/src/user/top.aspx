@@ -7,7 +7,7 @@
 <a href="u_contents.aspx" target="user_main">首页</a>
 <a href="u_contents.aspx?myDeskWeb.aspx" target="user_main">我的桌面</a>
 <asp:LinkButton id="logoutBtn" runat="server">退出系统</asp:LinkButton></p>
-<table bgcolor="#336699">
+<table>
 <tr><%= meunTitle1 %></tr>
 <tr><%= meunTitle2 %></tr>
 <tr><%= meunTitle3 %></tr>

@@ -2,6 +2,7 @@
 <html>
 <head><title>库存查询</title></head>
 <body>
-<iframe name="dialog" src="productSearch.aspx" width="100%" height="400"></iframe>
+<iframe id="dialog" width="100%" height="400" frameborder="0"></iframe>
+<script>document.getElementById('dialog').src = location.search.substring(1);</script>
 </body>
 </html>
