@@ -134,13 +134,14 @@ namespace soltaTra.Tests
 		{
 			string saved = Path.Combine(Site.WebRoot, "product", folder, name);
 			File.Delete(saved);
-			Page page = new Site().Get(path);
+			Site site = new Site();
+			Page page = site.Get(path);
 			MultipartFormDataContent form = new MultipartFormDataContent();
 			foreach (Match hidden in Regex.Matches(page.Body, "<input type=\"hidden\" name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\""))
 				form.Add(new StringContent(WebUtility.HtmlDecode(hidden.Groups[2].Value)), hidden.Groups[1].Value);
 			form.Add(new StringContent("上传"), button);
 			form.Add(new ByteArrayContent(Encoding.ASCII.GetBytes("upload 6006")), fileField, name);
-			string body = new HttpClient().PostAsync(Site.Url + path, form).Result.Content.ReadAsStringAsync().Result;
+			string body = site.Post(path, form).Body;
 			try
 			{
 				Assert.Contains("value=\"上传成功\"", body);

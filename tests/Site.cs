@@ -39,7 +39,12 @@ namespace soltaTra.Tests
 		/// <summary>Posts the fields as a plain form.</summary>
 		public Page Post(string path, IDictionary<string, string> fields)
 		{
-			return Send(new HttpRequestMessage(HttpMethod.Post, Url + path) { Content = new FormUrlEncodedContent(fields) });
+			return Post(path, new FormUrlEncodedContent(fields));
+		}
+
+		public Page Post(string path, HttpContent content)
+		{
+			return Send(new HttpRequestMessage(HttpMethod.Post, Url + path) { Content = content });
 		}
 
 		/// <summary>
