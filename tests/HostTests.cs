@@ -21,5 +21,11 @@ namespace soltaTra.Tests
 			Assert.Equal(HttpStatusCode.OK, page.Status);
 			Assert.Contains("<form", page.Body);
 		}
+
+		[Fact]
+		public void PagesAreSentAsUtf8()
+		{
+			Assert.Equal("text/html; charset=utf-8", new Site().Get("contentMain.aspx").ContentType);
+		}
 	}
 }

@@ -19,6 +19,7 @@ namespace soltaTra.Tests
 	{
 		public HttpStatusCode Status;
 		public string Location;
+		public string ContentType;
 		public string Body;
 	}
 
@@ -90,6 +91,7 @@ namespace soltaTra.Tests
 			{
 				Status = response.StatusCode,
 				Location = response.Headers.Location == null ? null : response.Headers.Location.ToString(),
+				ContentType = response.Content.Headers.ContentType == null ? null : response.Content.Headers.ContentType.ToString(),
 				Body = response.Content.ReadAsStringAsync().Result
 			};
 		}

@@ -9,9 +9,9 @@
 <tr><td>英文名称</td><td><asp:TextBox id="pEName" runat="server" /></td></tr>
 <tr><td>简称</td><td><asp:TextBox id="pSName" runat="server" /></td></tr>
 <tr><td>产品组*</td><td><asp:TextBox id="productGroupName" runat="server" /> <asp:TextBox id="productGroupID" runat="server" />
-<a href="selectModalDialog.aspx?selectPGroup.aspx" target="_blank">选择</a></td></tr>
+<a href="selectModalDialog.aspx?selectPGroup.aspx" target="_blank" rel="opener">选择</a></td></tr>
 <tr><td>产品型号*</td><td><asp:TextBox id="productTypeName" runat="server" /> <asp:TextBox id="productTypeID" runat="server" />
-<a href="selectModalDialog.aspx?selectPType.aspx" target="_blank">选择</a></td></tr>
+<a href="selectModalDialog.aspx?selectPType.aspx" target="_blank" rel="opener">选择</a></td></tr>
 <tr><td>规格</td><td><asp:TextBox id="pSpec" runat="server" /></td></tr>
 <tr><td>单位*</td><td><asp:DropDownList id="Unit" runat="server">
 <asp:ListItem>请选择</asp:ListItem><asp:ListItem>个</asp:ListItem><asp:ListItem>件</asp:ListItem><asp:ListItem>台</asp:ListItem>

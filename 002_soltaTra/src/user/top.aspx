@@ -8,6 +8,13 @@
 <a href="u_contents.aspx?myDeskWeb.aspx" target="user_main">我的桌面</a>
 <asp:LinkButton id="logoutBtn" runat="server">退出系统</asp:LinkButton></p>
 <table>
+<tr>
+<% for (int i = 0; i < parentMenuCount; i++) { %>
+<td><a href="<%= parentMenuDt.Rows[i]["parentMenuUrl"] %>" target="user_main"><%= parentMenuDt.Rows[i]["parentMenuName"] %></a></td>
+<% } %>
+</tr>
+</table>
+<table>
 <tr><%= meunTitle1 %></tr>
 <tr><%= meunTitle2 %></tr>
 <tr><%= meunTitle3 %></tr>
