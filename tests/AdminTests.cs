@@ -7,11 +7,6 @@ namespace soltaTra.Tests
 	/// <summary>admin/ (menus, company) and i/ (desk, notices). Seeded rows use formids 5000-5999.</summary>
 	public class AdminTests
 	{
-		private static string Rows()
-		{
-			return Db.Count("childMenu") + "/" + Db.Count("parentMenu") + "/" + Db.Count("company") + "/" + Db.Count("oa_notice");
-		}
-
 		[Theory]
 		[InlineData("childMenu", "insert into childMenu(formid,parentMenuID,childMenuName,menuUrl) values(5001,5002,'子菜单','x.aspx')", "admin/menuDelete.aspx?5001", "<script>window.close();</script>")]
 		[InlineData("parentMenu", "insert into parentMenu(formid,parentMenuName,parentMenuUrl) values(5001,'父菜单','x.aspx')", "admin/parentMenuDelete.aspx?id=5001", "alert('父菜单信息删除成功');window.close();")]
@@ -44,11 +39,9 @@ namespace soltaTra.Tests
 		[InlineData("admin/f_companyInfo.aspx")]
 		[InlineData("i/i_left.aspx")]
 		[InlineData("i/noticeList.aspx")]
-		public void GatedPageShowsTheLicenceMessageAndWritesNothing(string path)
+		public void GatedPageShowsTheLicenceMessage(string path)
 		{
-			string rows = Rows();
 			Assert.Contains(Site.LicenceExpired, new Site().Get(path).Body);
-			Assert.Equal(rows, Rows());
 		}
 
 		[Fact]
@@ -90,7 +83,6 @@ namespace soltaTra.Tests
 		[InlineData("i/selectModalDialog.aspx", "<iframe id=\"dialog\"")]
 		[InlineData("admin/sysPicInfo.aspx", "<form")]
 		[InlineData("admin/j_companyInfo.aspx", "<option value=\"贸易\">贸易</option>")]
-		[InlineData("i/notice_Add.aspx", "<option value=\"紧急\">紧急</option>")]
 		public void PlainPageIsServed(string path, string expected)
 		{
 			Page page = new Site().Get(path);

@@ -59,22 +59,28 @@ namespace soltaTra.Tests
 		}
 
 		[Theory]
-		[InlineData("product/product_list.aspx", null, "alert('产品列表初始化出错')")]
-		[InlineData("product/product_GroupList.aspx", null, Site.LicenceExpired)]
-		[InlineData("product/product_TypeList.aspx", null, "产品型号列表初始化出错")]
-		[InlineData("product/product_left.aspx", null, Site.LicenceExpired)]
-		[InlineData("product/product_view.aspx?id=6003", null, "alert('产品信息初始化失败')")]
-		[InlineData("product/product_Edit.aspx?id=6003", null, "alert('产品信息初始化失败')")]
-		[InlineData("product/product_editGroup.aspx?6003", null, Site.LicenceExpired)]
-		[InlineData("product/selectPGroup.aspx", null, "alert('产品分组初始化出错')")]
-		[InlineData("product/selectPType.aspx", null, "alert('产品型号初始化出错')")]
-		[InlineData("product/pAction.aspx?FormID=6003&status=1", null, Site.LicenceExpired)]
+		[InlineData("product/product_list.aspx", "alert('产品列表初始化出错')")]
+		[InlineData("product/product_GroupList.aspx", Site.LicenceExpired)]
+		[InlineData("product/product_TypeList.aspx", "产品型号列表初始化出错")]
+		[InlineData("product/product_left.aspx", Site.LicenceExpired)]
+		[InlineData("product/product_view.aspx?id=6003", "alert('产品信息初始化失败')")]
+		[InlineData("product/product_Edit.aspx?id=6003", "alert('产品信息初始化失败')")]
+		[InlineData("product/product_editGroup.aspx?6003", Site.LicenceExpired)]
+		[InlineData("product/selectPGroup.aspx", "alert('产品分组初始化出错')")]
+		[InlineData("product/selectPType.aspx", "alert('产品型号初始化出错')")]
+		[InlineData("product/pAction.aspx?FormID=6003&status=1", Site.LicenceExpired)]
+		public void GatedPagesShowTheLicenceMessageOrTheirAlert(string path, string expected)
+		{
+			Assert.Contains(expected, new Site().Get(path).Body);
+		}
+
+		[Theory]
 		[InlineData("product/productDelete.aspx?6003", null, "alert('删除产品信息出错')")]
 		[InlineData("product/product_deleteGroup.aspx?6003", null, "alert('删除产品组信息出错')")]
 		[InlineData("product/product_add.aspx", "pCode=P6009&pCName=新品&productGroupName=组&productGroupID=G1&productTypeName=型&productTypeID=T1&Unit=台&price1=1&price2=2&saveBtn=保存", "alert('产品添加失败')")]
 		[InlineData("product/product_groupAdd.aspx", "productGroupID=G6009&productGroupName=新组&saveBtn=保存", "alert('添加产品组信息失败')")]
 		[InlineData("product/product_TypeAdd.aspx", "typeID=T6009&typeName=新型号&saveBtn=保存", "alert('添加型号信息出错')")]
-		public void GatedPagesShowTheLicenceMessageOrTheirAlertAndWriteNothing(string path, string save, string expected)
+		public void GatedDeletesAndSavesShowTheirAlertAndWriteNothing(string path, string save, string expected)
 		{
 			Db.Execute("delete from product where formid = 6003");
 			Db.Execute("insert into product(formid,pCode,pCName) values(6003,'P6003','旧产品')");

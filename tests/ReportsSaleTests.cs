@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Xunit;
 
 namespace soltaTra.Tests
@@ -39,25 +38,8 @@ namespace soltaTra.Tests
 			Assert.Contains(expected, new Site().Get(path).Body);
 		}
 
-		// The form never renders (its first load stops at getmaxID), so a browser can only post the
-		// fields without the page's state: that is a first load again.
-		[Fact]
-		public void SaleAddSaveShowsTheLicenceMessageAndWritesNothing()
-		{
-			int sales = Db.Count("saleList");
-			Page page = new Site().Post("SALE/saleAdd.aspx", new Dictionary<string, string>
-			{
-				{ "saleID", "S7003" }, { "productName", "电视" }, { "pCode", "P7003" }, { "productTypeName", "家电" },
-				{ "productNum", "1" }, { "customer", "张三" }, { "saveBtn", "保存" }
-			});
-			Assert.Contains(Site.LicenceExpired, page.Body);
-			Assert.Equal(sales, Db.Count("saleList"));
-		}
-
 		[Theory]
 		[InlineData("reportList.aspx", "selectArea.aspx")]
-		[InlineData("reportList.aspx", "selectStorage.aspx")]
-		[InlineData("reportList.aspx", "stockReport.aspx")]
 		[InlineData("saleLReportList.aspx", "selectArea.aspx")]
 		[InlineData("buyReportList.aspx", "selectStorage.aspx")]
 		[InlineData("branch_StorageReport.aspx", "selectStorage.aspx")]

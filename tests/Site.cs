@@ -50,14 +50,18 @@ namespace soltaTra.Tests
 
 		/// <summary>
 		/// Posts a page's form back as a browser would: every input and selected option the page
-		/// rendered (view state included), with the given fields put in or over them.
+		/// rendered (view state included), with the given fields put in or over them; a multipart
+		/// form also sends each file input as an empty file part, as when no file is chosen.
 		/// </summary>
 		public Page PostBack(string path, Page page, IDictionary<string, string> fields)
 		{
 			Dictionary<string, string> form = new Dictionary<string, string>();
+			List<string> files = new List<string>();
 			foreach (Match input in Regex.Matches(page.Body, @"<input[^>]*>", RegexOptions.IgnoreCase))
 			{
 				string name = Attribute(input.Value, "name"), type = Attribute(input.Value, "type") ?? "text";
+				if (name != null && type == "file")
+					files.Add(name);
 				if (name == null || type == "submit" || type == "image" || type == "button" || type == "file"
 					|| ((type == "checkbox" || type == "radio") && input.Value.IndexOf("checked", StringComparison.OrdinalIgnoreCase) < 0))
 					continue;
@@ -75,7 +79,19 @@ namespace soltaTra.Tests
 				form[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value);
 			foreach (KeyValuePair<string, string> field in fields)
 				form[field.Key] = field.Value;
-			return Post(path, form);
+			if (!Regex.IsMatch(page.Body, @"<form[^>]*multipart/form-data", RegexOptions.IgnoreCase))
+				return Post(path, form);
+			MultipartFormDataContent content = new MultipartFormDataContent();
+			foreach (KeyValuePair<string, string> field in form)
+				content.Add(new StringContent(field.Value), field.Key);
+			foreach (string file in files)
+			{
+				ByteArrayContent empty = new ByteArrayContent(new byte[0]);
+				empty.Headers.Add("Content-Disposition", "form-data; name=\"" + file + "\"; filename=\"\"");
+				empty.Headers.Add("Content-Type", "application/octet-stream");
+				content.Add(empty);
+			}
+			return Post(path, content);
 		}
 
 		private static string Attribute(string tag, string name)

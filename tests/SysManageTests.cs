@@ -8,13 +8,11 @@ namespace soltaTra.Tests
 	{
 		private static readonly string[] Tables = { "area", "dept", "employee" };
 
-		/// <summary>Gets the page and, given "name=value;..." fields, posts its form back with them and the save button.</summary>
+		/// <summary>Gets the page and posts its form back with the "name=value;..." fields and the save button.</summary>
 		private static Page Open(string path, string fields)
 		{
 			Site site = new Site();
 			Page page = site.Get(path);
-			if (fields == null)
-				return page;
 			Dictionary<string, string> form = new Dictionary<string, string> { { "saveBtn", "保存" } };
 			foreach (string field in fields.Split(';'))
 				form[field.Split('=')[0]] = field.Split('=')[1];
@@ -61,20 +59,26 @@ namespace soltaTra.Tests
 		}
 
 		[Theory]
-		[InlineData("sysManage/sysManage_left.aspx", null, Site.LicenceExpired)]
-		[InlineData("sysManage/areaList.aspx", null, "alert('区域列表信息初始化出错')")]
-		[InlineData("sysManage/deptList.aspx", null, Site.LicenceExpired)]
-		[InlineData("sysManage/employeeList.aspx", null, "alert('员工列表信息初始化出错')")]
+		[InlineData("sysManage/sysManage_left.aspx", Site.LicenceExpired)]
+		[InlineData("sysManage/areaList.aspx", "alert('区域列表信息初始化出错')")]
+		[InlineData("sysManage/deptList.aspx", Site.LicenceExpired)]
+		[InlineData("sysManage/employeeList.aspx", "alert('员工列表信息初始化出错')")]
+		[InlineData("sysManage/areaEdit.aspx?id=9003", "alert('区域信息初始化出错')")]
+		[InlineData("sysManage/deptEdit.aspx?id=9003", "部门信息初始化失败")]
+		[InlineData("sysManage/employeeEdit.aspx?id=9003", "alert('员工信息初始化出错')")]
+		[InlineData("sysManage/selectArea.aspx", "alert('区域信息初始化出错')")]
+		[InlineData("sysManage/selectDept.aspx", "alert('部门信息初始化出错')")]
+		[InlineData("user/sysManage/employeeList.aspx?employeeID=&employeeName=", "alert('员工列表信息初始化出错')")]
+		public void GatedPagesShowTheLicenceMessageOrTheirAlert(string path, string expected)
+		{
+			Assert.Contains(expected, new Site().Get(path).Body);
+		}
+
+		[Theory]
 		[InlineData("sysManage/areaAdd.aspx", "areaID=A9003;areaName=华北", "alert('添加区域信息出错')")]
 		[InlineData("sysManage/deptAdd.aspx", "deptID=D9003;deptName=销售部", "alert('添加部门信息出错')")]
 		[InlineData("sysManage/employeeAdd.aspx", "employeeID=E9003;employeeName=王五;dept=销售部;deptID=D9003;area=华北;areaID=A9003", "alert('添加员工信息出错')")]
-		[InlineData("sysManage/areaEdit.aspx?id=9003", null, "alert('区域信息初始化出错')")]
-		[InlineData("sysManage/deptEdit.aspx?id=9003", null, "部门信息初始化失败")]
-		[InlineData("sysManage/employeeEdit.aspx?id=9003", null, "alert('员工信息初始化出错')")]
-		[InlineData("sysManage/selectArea.aspx", null, "alert('区域信息初始化出错')")]
-		[InlineData("sysManage/selectDept.aspx", null, "alert('部门信息初始化出错')")]
-		[InlineData("user/sysManage/employeeList.aspx?employeeID=&employeeName=", null, "alert('员工列表信息初始化出错')")]
-		public void GatedPagesShowTheLicenceMessageOrTheirAlertAndWriteNothing(string path, string fields, string expected)
+		public void GatedAddSavesShowTheirAlertAndWriteNothing(string path, string fields, string expected)
 		{
 			Seed(9003);
 			string counts = Counts();

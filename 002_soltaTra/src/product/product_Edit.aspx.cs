@@ -116,14 +116,14 @@ namespace soltaTra.product
 		{
 			try
 			{
-				//如果有图片或附件, 得到图片或附件名称 (表单没有送来文件字段时视为没有)
+				//如果有图片或附件, 得到图片或附件名称
 				string picFiles = "";
 				string attFiles = "";
 
-				if(this.CLogoPic.PostedFile != null && this.CLogoPic.PostedFile.FileName.Length > 0)
+				if(this.CLogoPic.PostedFile.FileName.Length > 0)
 					picFiles = System.IO.Path.GetFileName(this.CLogoPic.PostedFile.FileName);
 
-				if(this.attFile.PostedFile != null && this.attFile.PostedFile.FileName.Length > 0)
+				if(this.attFile.PostedFile.FileName.Length > 0)
 					attFiles = System.IO.Path.GetFileName(this.attFile.PostedFile.FileName);
 
 				if(this.pCode.Text.Trim() == "" || this.pCName.Text.Trim() == "" ||
