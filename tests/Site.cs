@@ -61,8 +61,11 @@ namespace soltaTra.Tests
 			{
 				string name = Attribute(input.Value, "name"), type = Attribute(input.Value, "type") ?? "text";
 				if (name != null && type == "file")
+				{
 					files.Add(name);
-				if (name == null || type == "submit" || type == "image" || type == "button" || type == "file"
+					continue;
+				}
+				if (name == null || type == "submit" || type == "image" || type == "button"
 					|| ((type == "checkbox" || type == "radio") && input.Value.IndexOf("checked", StringComparison.OrdinalIgnoreCase) < 0))
 					continue;
 				form[name] = WebUtility.HtmlDecode(Attribute(input.Value, "value") ?? "");
