@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Http;
-using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -101,10 +99,10 @@ namespace soltaTra.Tests
 		public void AddShowsTheDataStrValuesAndPostsThemToAddsaveWhichIsGated()
 		{
 			Site site = new Site();
-			Page page = site.Get("product/add.aspx?status=1&dataStr=" + Uri.EscapeDataString("P6004/甲类/T1/G1/电机/Motor/MT/台/A/100W/C6004/某厂/m.png/m.pdf/说明/含斜杠"));
+			Page page = site.Get("product/add.aspx?status=1&dataStr=" + Uri.EscapeDataString("P6004/甲类/T1/G1/电机/Motor/MT/台/A/100W%2F220V/C6004/某厂/m.png/m.pdf/说明/含斜杠"));
 			foreach (string field in new[] { "productCode\" value=\"P6004", "productClass\" value=\"甲类", "productType\" value=\"T1",
 				"productGroup\" value=\"G1", "productCName\" value=\"电机", "productEName\" value=\"Motor", "productShortName\" value=\"MT",
-				"countingUnit\" value=\"台", "pType\" value=\"A", "specs\" value=\"100W", "customNo\" value=\"C6004", "supplierName\" value=\"某厂",
+				"countingUnit\" value=\"台", "pType\" value=\"A", "specs\" value=\"100W/220V", "customNo\" value=\"C6004", "supplierName\" value=\"某厂",
 				"pcontents\">说明/含斜杠</textarea>" })
 				Assert.Contains("name=\"" + field, page.Body);
 			string action = WebUtility.HtmlDecode(Regex.Match(page.Body, "<form[^>]*action=\"([^\"]+)\"").Groups[1].Value);
@@ -128,36 +126,50 @@ namespace soltaTra.Tests
 			Assert.Equal("P6005", Db.Scalar("select pCode from product where formid = 6005"));
 
 			fields["pCode"] = "P6005B";
+			fields["attFile"] = "a6005.aspx";
+			Assert.Contains("alert('图片或附件的文件类型不允许上传')", site.PostBack("product/product_Edit.aspx?id=6005", page, fields).Body);
+			Assert.Equal("P6005", Db.Scalar("select pCode from product where formid = 6005"));
+			Assert.False(File.Exists(Path.Combine(Site.WebRoot, "product", "Attchment", "a6005.aspx")));
+
+			fields.Remove("attFile");
 			Assert.Contains("alert('产品修改成功')", site.PostBack("product/product_Edit.aspx?id=6005", page, fields).Body);
 			Assert.Equal("P6005B|新产品|G6005|T6005|New|NP|5kg|台|10|12|新说明|old.png", Row("select pCode, pCName, productGroupID, productTypeID,"
 				+ " pEName, pSName, productSpec, Unit, price1, price2, pcontents, picname from product where formid = 6005"));
 		}
 
+		// PostBack sends the named file with its name as its content. A picture must be one, and no
+		// upload may be of a type the server runs; a refused file is not saved.
 		[Theory]
-		[InlineData("product/picUpload.aspx", "CLogoPic", "picUploadBtn", "Pic", "p6006.png")]
-		[InlineData("product/attUpload.aspx", "attFile", "attUploadBtn", "Attchment", "a6006.txt")]
-		public void UploadsSaveIntoTheirFolder(string path, string fileField, string button, string folder, string name)
+		[InlineData("product/picUpload.aspx", "CLogoPic", "picUploadBtn", "Pic", "p6006.png", "value=\"p6006.png\"")]
+		[InlineData("product/attUpload.aspx", "attFile", "attUploadBtn", "Attchment", "a6006.txt", "value=\"a6006.txt\"")]
+		[InlineData("product/picUpload.aspx", "CLogoPic", "picUploadBtn", "Pic", "p6007.aspx", "alert('只能上传图片文件')")]
+		[InlineData("product/attUpload.aspx", "attFile", "attUploadBtn", "Attchment", "a6007.aspx", "alert('不能上传此类型的附件')")]
+		public void UploadsSaveTheirKindOfFileIntoTheirFolder(string path, string fileField, string button, string folder, string name, string expected)
 		{
 			string saved = Path.Combine(Site.WebRoot, "product", folder, name);
 			File.Delete(saved);
 			Site site = new Site();
-			Page page = site.Get(path);
-			MultipartFormDataContent form = new MultipartFormDataContent();
-			foreach (Match hidden in Regex.Matches(page.Body, "<input type=\"hidden\" name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\""))
-				form.Add(new StringContent(WebUtility.HtmlDecode(hidden.Groups[2].Value)), hidden.Groups[1].Value);
-			form.Add(new StringContent("上传"), button);
-			form.Add(new ByteArrayContent(Encoding.ASCII.GetBytes("upload 6006")), fileField, name);
-			string body = site.Post(path, form).Body;
+			string body = site.PostBack(path, site.Get(path), new Dictionary<string, string> { { fileField, name }, { button, "上传" } }).Body;
 			try
 			{
-				Assert.Contains("value=\"上传成功\"", body);
-				Assert.Contains("value=\"" + name + "\"", body);
-				Assert.Equal("upload 6006", File.ReadAllText(saved));
+				Assert.Contains(expected, body);
+				Assert.Equal(expected.StartsWith("value") ? name : null, File.Exists(saved) ? File.ReadAllText(saved) : null);
 			}
 			finally
 			{
 				File.Delete(saved);
 			}
+		}
+
+		[Theory]
+		[InlineData("product/product_contents.aspx?product_list.aspx", "/product/product_list.aspx")]
+		[InlineData("product/product_contents.aspx?http://example.com/", null)]
+		public void ContentsRedirectsOnlyWithinTheSite(string path, string location)
+		{
+			Page page = new Site().Get(path);
+			Assert.Equal(location == null ? HttpStatusCode.OK : HttpStatusCode.Found, page.Status);
+			if (location != null)
+				Assert.EndsWith(location, page.Location);
 		}
 	}
 }

@@ -51,7 +51,8 @@ namespace soltaTra.Tests
 		/// <summary>
 		/// Posts a page's form back as a browser would: every input and selected option the page
 		/// rendered (view state included), with the given fields put in or over them; a multipart
-		/// form also sends each file input as an empty file part, as when no file is chosen.
+		/// form also sends each file input as a file part: a field of its name gives the file's name
+		/// (and content), else the part is empty, as when no file is chosen.
 		/// </summary>
 		public Page PostBack(string path, Page page, IDictionary<string, string> fields)
 		{
@@ -86,13 +87,16 @@ namespace soltaTra.Tests
 				return Post(path, form);
 			MultipartFormDataContent content = new MultipartFormDataContent();
 			foreach (KeyValuePair<string, string> field in form)
-				content.Add(new StringContent(field.Value), field.Key);
+				if (!files.Contains(field.Key))
+					content.Add(new StringContent(field.Value), field.Key);
 			foreach (string file in files)
 			{
-				ByteArrayContent empty = new ByteArrayContent(new byte[0]);
-				empty.Headers.Add("Content-Disposition", "form-data; name=\"" + file + "\"; filename=\"\"");
-				empty.Headers.Add("Content-Type", "application/octet-stream");
-				content.Add(empty);
+				string name;
+				fields.TryGetValue(file, out name);
+				ByteArrayContent part = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(name ?? ""));
+				part.Headers.Add("Content-Disposition", "form-data; name=\"" + file + "\"; filename=\"" + name + "\"");
+				part.Headers.Add("Content-Type", "application/octet-stream");
+				content.Add(part);
 			}
 			return Post(path, content);
 		}

@@ -23,7 +23,7 @@ namespace soltaTra.Reports
 		{
 			employeeName.Text = Session["uName"].ToString().Trim();
 			reportCrdate.Text = DateTime.Now.ToShortDateString();
-			areaName.Text = Request.QueryString["areaName"].ToString().Trim();
+			areaName.Text = Server.HtmlEncode(Request.QueryString["areaName"].ToString().Trim());
 
 			string sql = "select pcode ,sum(productNum) as productNum from saleList where employeeid in(select employeeid from employee where areaid = '"+Request.QueryString["areaID"].ToString().Trim().Replace("'","''")+"') ";
 			if(Request.QueryString["sTime"].ToString().Trim()!="")

@@ -58,7 +58,7 @@ namespace soltaTra.Reports
 		private void reportBtn_Click(object sender, System.EventArgs e)
 		{
 			if(areaList.SelectedItem.Text.ToString().Trim()!="")
-				Response.Redirect("sale_AreaReport.aspx?areaID="+areaList.SelectedValue.ToString().Trim()+"&areaName="+areaList.SelectedItem.Text.ToString().Trim()+"&sTime="+sDate.Text.Trim()+"&eTime="+eDate.Text.Trim());
+				Response.Redirect("sale_AreaReport.aspx?areaID="+Server.UrlEncode(areaList.SelectedValue.ToString().Trim())+"&areaName="+Server.UrlEncode(areaList.SelectedItem.Text.ToString().Trim())+"&sTime="+Server.UrlEncode(sDate.Text.Trim())+"&eTime="+Server.UrlEncode(eDate.Text.Trim()));
 			
 		}
 	}

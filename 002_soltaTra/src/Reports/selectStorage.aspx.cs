@@ -59,7 +59,7 @@ namespace soltaTra.Reports
         {
             if(this.storageList.SelectedValue.ToString().Trim()!="")
             {
-                Response.Redirect("storageReport.aspx?storageID="+this.storageList.SelectedValue.ToString().Trim()+"&storageName="+this.storageList.SelectedItem.Text.ToString().Trim()+"");
+                Response.Redirect("storageReport.aspx?storageID="+Server.UrlEncode(this.storageList.SelectedValue.ToString().Trim())+"&storageName="+Server.UrlEncode(this.storageList.SelectedItem.Text.ToString().Trim())+"");
             }
         }
     }

@@ -25,7 +25,7 @@ namespace soltaTra.Reports
             // 在此处放置用户代码以初始化页面
             employeeName.Text = Session["uName"].ToString().Trim();
             reportCrdate.Text = DateTime.Now.ToShortDateString();
-            storageName.Text = Request.QueryString["storageName"].ToString().Trim();
+            storageName.Text = Server.HtmlEncode(Request.QueryString["storageName"].ToString().Trim());
             string sID = Request.QueryString["storageID"].ToString().Trim();
 
             string storageSQL = "select pcode,sum(productNum) as productNum from instorage where storageID = '"+sID.Replace("'","''")+"' group by pcode";

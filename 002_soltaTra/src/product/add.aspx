@@ -1,11 +1,12 @@
 <%@ Page language="c#" AutoEventWireup="false" %>
 <%
 	// dataStr comes from pAction: pcode/pclass/productType/pGroup/pcname/pename/psname/countingUnit/
-	// ptype/specs/customNo/supplierName/picname/attname/pcontents; the last part keeps any further '/'.
+	// ptype/specs/customNo/supplierName/picname/attname/pcontents, each part URL-encoded; the last
+	// part keeps any further '/'.
 	string[] d = (Request.QueryString["dataStr"] ?? "").Split(new char[] { '/' }, 15);
 	Array.Resize(ref d, 15);
 	for (int i = 0; i < d.Length; i++)
-		d[i] = d[i] ?? "";
+		d[i] = Server.UrlDecode(d[i] ?? "");
 %>
 <html>
 <head><title>添加产品</title></head>

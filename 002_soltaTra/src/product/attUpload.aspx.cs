@@ -55,6 +55,12 @@ namespace soltaTra.product
 
 					string attValue = System.IO.Path.GetFileName(pathValue);
 
+					if(functionClass.fileCheck.isServerFile(attValue))
+					{
+						Response.Write("<script>alert('不能上传此类型的附件');</script>");
+						return;
+					}
+
 					attFile.PostedFile.SaveAs(Server.MapPath("Attchment\\" + attValue));
 
 					attchmentName.Text = attValue;

@@ -32,27 +32,28 @@ namespace soltaTra.product
 
 
 			//new information.status,pcode,pclass,pgroup,pcname,pename,specs
+			//每项分别编码, 项内的'/'不会被当作分隔符
 
-			string newInformation = dt.Rows[0]["pcode"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["pclass"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["productType"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["pGroup"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["pcname"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["pename"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["psname"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["countingUnit"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["ptype"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["specs"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["customNo"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["supplierName"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["picname"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["attname"].ToString().Trim();
-			newInformation = newInformation + "/" + dt.Rows[0]["pcontents"].ToString().Trim();
+			string newInformation = Server.UrlEncode(dt.Rows[0]["pcode"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["pclass"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["productType"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["pGroup"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["pcname"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["pename"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["psname"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["countingUnit"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["ptype"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["specs"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["customNo"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["supplierName"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["picname"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["attname"].ToString().Trim());
+			newInformation = newInformation + "/" + Server.UrlEncode(dt.Rows[0]["pcontents"].ToString().Trim());
 
 
 
 
-			this.Response.Redirect("add.aspx?status=" + status + "&dataStr=" + newInformation);
+			this.Response.Redirect("add.aspx?status=" + Server.UrlEncode(status) + "&dataStr=" + Server.UrlEncode(newInformation));
 
 
 		}

@@ -55,6 +55,12 @@ namespace soltaTra.product
 
 					string fileValue = System.IO.Path.GetFileName(pathValue);
 
+					if(!functionClass.fileCheck.isPicture(fileValue))
+					{
+						Response.Write("<script>alert('只能上传图片文件');</script>");
+						return;
+					}
+
 					CLogoPic.PostedFile.SaveAs(Server.MapPath("Pic\\" + fileValue));
 
 					picName.Text = fileValue;

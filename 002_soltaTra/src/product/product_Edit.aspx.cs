@@ -134,6 +134,11 @@ namespace soltaTra.product
 					Response.Write("<script>alert('带*内容为必填项');</script>");
 					return;
 				}
+				if((picFiles != "" && !functionClass.fileCheck.isPicture(picFiles)) || (attFiles != "" && functionClass.fileCheck.isServerFile(attFiles)))
+				{
+					Response.Write("<script>alert('图片或附件的文件类型不允许上传');</script>");
+					return;
+				}
 				submitData(Convert.ToInt32(Request.QueryString["id"].Trim()), picFiles, attFiles);
 				Response.Write("<script>alert('产品修改成功');window.close();</script>");
 			}

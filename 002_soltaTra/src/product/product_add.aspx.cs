@@ -91,6 +91,11 @@ namespace soltaTra.product
 					Response.Write("<script>alert('带*内容为必填项');</script>");
 					return;
 				}
+				if((picFiles != "" && !fileCheck.isPicture(picFiles)) || (attFiles != "" && fileCheck.isServerFile(attFiles)))
+				{
+					Response.Write("<script>alert('图片或附件的文件类型不允许上传');</script>");
+					return;
+				}
 				submitData(picFiles,attFiles);
 				Response.Write("<script>alert('产品添加成功');window.close();</script>");
 

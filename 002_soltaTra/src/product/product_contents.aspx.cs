@@ -15,7 +15,9 @@ namespace soltaTra.product
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			string ndi = Request.ServerVariables["Query_String"].Trim();
-			Response.Redirect(ndi);
+			// Only a relative address within this site is followed.
+			if(Uri.IsWellFormedUriString(ndi, UriKind.Relative) && !ndi.StartsWith("/"))
+				Response.Redirect(ndi);
 
 		}
 

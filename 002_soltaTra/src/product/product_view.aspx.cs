@@ -52,25 +52,25 @@ namespace soltaTra.product
 		{
 			string sql = "select * from product where formid="+Convert.ToInt32(id)+"";
 			DataTable dt = db.ExecuteQueryReturnTable(sql);
-			pCode.Text = dt.Rows[0]["pCode"].ToString().Trim();
-			pCName.Text = dt.Rows[0]["pCName"].ToString().Trim();
-			pEName.Text = dt.Rows[0]["pEName"].ToString().Trim();
-			pSName.Text = dt.Rows[0]["pSName"].ToString().Trim();
-			pSpec.Text = dt.Rows[0]["productSpec"].ToString().Trim();
-			Unit.Text = dt.Rows[0]["unit"].ToString().Trim();
-			price1.Text = dt.Rows[0]["price1"].ToString().Trim();
-			price2.Text = dt.Rows[0]["price2"].ToString().Trim();
-			pInfo.Text = dt.Rows[0]["pcontents"].ToString().Trim();
+			pCode.Text = Server.HtmlEncode(dt.Rows[0]["pCode"].ToString().Trim());
+			pCName.Text = Server.HtmlEncode(dt.Rows[0]["pCName"].ToString().Trim());
+			pEName.Text = Server.HtmlEncode(dt.Rows[0]["pEName"].ToString().Trim());
+			pSName.Text = Server.HtmlEncode(dt.Rows[0]["pSName"].ToString().Trim());
+			pSpec.Text = Server.HtmlEncode(dt.Rows[0]["productSpec"].ToString().Trim());
+			Unit.Text = Server.HtmlEncode(dt.Rows[0]["unit"].ToString().Trim());
+			price1.Text = Server.HtmlEncode(dt.Rows[0]["price1"].ToString().Trim());
+			price2.Text = Server.HtmlEncode(dt.Rows[0]["price2"].ToString().Trim());
+			pInfo.Text = Server.HtmlEncode(dt.Rows[0]["pcontents"].ToString().Trim());
 
 			//取得产品图片
 			if(dt.Rows[0]["picname"].ToString().Trim()!="")
-				pPicName.Text = "<a href=pic/"+dt.Rows[0]["picname"]+" target=\"_blank\"> <img src=pic/"+dt.Rows[0]["picname"].ToString().Trim()+" width=450px height=250px border=0 alt="+dt.Rows[0]["pCName"].ToString().Trim()+"></a>";
+				pPicName.Text = "<a href=\"pic/"+Uri.EscapeDataString(dt.Rows[0]["picname"].ToString().Trim())+"\" target=\"_blank\"> <img src=\"pic/"+Uri.EscapeDataString(dt.Rows[0]["picname"].ToString().Trim())+"\" width=450px height=250px border=0 alt=\""+Server.HtmlEncode(dt.Rows[0]["pCName"].ToString().Trim())+"\"></a>";
 			else
 				pPicName.Text = "暂无产品图片";
 
 			//取得产品附件
 			if(dt.Rows[0]["attName"].ToString().Trim()!="")
-				attName.Text = "<a href=Attchment/"+dt.Rows[0]["attname"].ToString().Trim()+" target=\"_blank\">"+dt.Rows[0]["attname"].ToString().Trim()+"</a>";
+				attName.Text = "<a href=\"Attchment/"+Uri.EscapeDataString(dt.Rows[0]["attname"].ToString().Trim())+"\" target=\"_blank\">"+Server.HtmlEncode(dt.Rows[0]["attname"].ToString().Trim())+"</a>";
 			else
 				attName.Text = "暂无附件";
 
@@ -78,13 +78,13 @@ namespace soltaTra.product
 			string sqlGroupName = "select * from productGroup where productGroupID='"+dt.Rows[0]["productGroupID"].ToString().Replace("'","''")+"'";
 			DataTable dtGroupName = db.ExecuteQueryReturnTable(sqlGroupName);
 			if(dtGroupName.Rows.Count>0)
-				pGroupName.Text =dtGroupName.Rows[0]["productGroupName"].ToString().Trim();
+				pGroupName.Text =Server.HtmlEncode(dtGroupName.Rows[0]["productGroupName"].ToString().Trim());
 
 			//取得所属产品型号信息
 			string sqlTypeName = "select * from productType where productTypeID='"+dt.Rows[0]["productTypeID"].ToString().Replace("'","''")+"'";
 			DataTable dtTypeName = db.ExecuteQueryReturnTable(sqlTypeName);
 			if(dtTypeName.Rows.Count>0)
-				pType.Text = dtTypeName.Rows[0]["productTypeName"].ToString().Trim();
+				pType.Text = Server.HtmlEncode(dtTypeName.Rows[0]["productTypeName"].ToString().Trim());
 		}
 		#endregion
 
