@@ -99,9 +99,11 @@ namespace soltaTra.Tests
 		}
 
 		[Fact]
-		public void CheckCodeAnswersAFourCharacterCode()
+		public void CheckCodeAnswersAPictureOfTheCode()
 		{
-			Assert.Matches("^[0-9A-Z]{4}$", new Site().Get("checkCode.aspx").Body.Trim());
+			Page page = new Site().Get("checkCode.aspx");
+			Assert.Equal("image/gif", page.ContentType);
+			Assert.StartsWith("GIF8", page.Body);
 		}
 
 		[Theory]

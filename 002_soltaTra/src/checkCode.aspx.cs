@@ -19,7 +19,18 @@ namespace soltaTra
             Session["checkcode"] = null;
             Session["checkcode"] = getCheckCode();
 
-            Response.Write(Session["checkcode"].ToString());
+            //校验码以图片输出
+            Bitmap image = new Bitmap(60, 22);
+            Graphics g = Graphics.FromImage(image);
+            g.Clear(Color.White);
+            g.DrawString(Session["checkcode"].ToString(), new Font("Arial", 12, FontStyle.Bold), Brushes.Black, 3, 2);
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            image.Save(stream, System.Drawing.Imaging.ImageFormat.Gif);
+            g.Dispose();
+            image.Dispose();
+            Response.ClearContent();
+            Response.ContentType = "image/gif";
+            Response.BinaryWrite(stream.ToArray());
 
         }
         public string getCheckCode()

@@ -15,8 +15,8 @@ namespace soltaTra
                
 		private void Page_Load(object sender, System.EventArgs e)
         {
-            string admin = Request.Form["username"].ToString().Trim();
-            string pwd = Request.Form["pwd"].ToString().Trim();
+            string admin = Convert.ToString(Request.Form["username"]).Trim();
+            string pwd = Convert.ToString(Request.Form["pwd"]).Trim();
             string checkpwd = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(pwd, "md5");
 
             string sql = "select * from admin where admin = '" + admin.Replace("'", "''") + "'" + "  and  pwd = '" + checkpwd.Trim() + "'";

@@ -158,9 +158,9 @@ namespace soltaTra
                 number = BitConverter.ToInt32(randomBytes, 0) & int.MaxValue;
 
                 if (number % 2 == 0)
-                    code = (char)('0' + (char)(number % 10));
+                    code = (char)('0' + (char)(number / 2 % 10));
                 else
-                    code = (char)('A' + (char)(number % 26));
+                    code = (char)('A' + (char)(number / 2 % 26));
 
                 checkCode += code.ToString();
             }
@@ -183,8 +183,9 @@ namespace soltaTra
             if (EmployeeID.Text.ToString().Trim() == "" || pwd.Text.ToString().Trim() == "")
             {
                 Response.Write("<script>alert('员工号和密码不可为空');window.location.href = 'default.aspx';</script>");
+                return;
             }
-            if (checkCode.Text.Trim() == Session["checkCode"].ToString().Trim())
+            if (Session["checkCode"] != null && checkCode.Text.Trim() == Session["checkCode"].ToString().Trim())
             {
                 string strPassword;
 

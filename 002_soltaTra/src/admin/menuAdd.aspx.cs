@@ -71,10 +71,9 @@ namespace soltaTra.admin
 		/// </summary>
 		private void saveBtn_Click(object sender, System.EventArgs e)
 		{
-			// Only the name is required, and the check is on untrimmed text, so a name of only
-			// spaces passes and is stored empty. An empty parent list makes the Convert.ToInt32 of
+			// Only the name is required. An empty parent list makes the Convert.ToInt32 of
 			// SelectedValue throw.
-			if(childMenu.Text != "")
+			if(childMenu.Text.Trim() != "")
 			{
 				//查询下ID最大值
 				int menuid = dbAction.getmaxID("FormID","childMenu");

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -57,12 +58,12 @@ namespace soltaTra.sysManage
 			deptID.Text = dt.Rows[0]["deptID"].ToString().Trim();
 			areaID.Text = dt.Rows[0]["areaID"].ToString().Trim();
 
-			string deptString = "select * from dept where deptID='" + dt.Rows[0]["deptID"].ToString().Trim() + "'";
-			DataTable tempDt = db.ExecuteQueryReturnTable(deptString);
+			string deptString = "select * from dept where deptID=@deptID";
+			DataTable tempDt = db.ExecuteQueryReturnTable(deptString, new SqlParameter("@deptID", dt.Rows[0]["deptID"].ToString().Trim()));
 			dept.Text = tempDt.Rows[0]["deptName"].ToString().Trim();
 
-			string areaString = "select * from area where areaID='" + dt.Rows[0]["areaID"].ToString().Trim() + "'";
-			DataTable tempDt2 = db.ExecuteQueryReturnTable(areaString);
+			string areaString = "select * from area where areaID=@areaID";
+			DataTable tempDt2 = db.ExecuteQueryReturnTable(areaString, new SqlParameter("@areaID", dt.Rows[0]["areaID"].ToString().Trim()));
 			area.Text = tempDt2.Rows[0]["areaName"].ToString().Trim();
 
 

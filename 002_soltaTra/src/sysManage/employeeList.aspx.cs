@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -71,12 +72,12 @@ namespace soltaTra.sysManage
 					dr["employeeID"] = dt.Rows[i]["employeeid"].ToString().Trim();
 					dr["employeeName"] = dt.Rows[i]["employeeName"].ToString().Trim();
 
-					string deptString = "select * from dept where deptid='" + dt.Rows[i]["deptid"].ToString().Trim() + "'";
-					DataTable tempDeptDt = db.ExecuteQueryReturnTable(deptString);
+					string deptString = "select * from dept where deptid=@deptid";
+					DataTable tempDeptDt = db.ExecuteQueryReturnTable(deptString, new SqlParameter("@deptid", dt.Rows[i]["deptid"].ToString().Trim()));
 					dr["deptName"] = tempDeptDt.Rows[0]["deptName"].ToString().Trim();
 					
-					string areaString = "select * from area where areaid='" + dt.Rows[i]["areaid"].ToString().Trim() + "'";
-					DataTable tempAreaDt = db.ExecuteQueryReturnTable(areaString);
+					string areaString = "select * from area where areaid=@areaid";
+					DataTable tempAreaDt = db.ExecuteQueryReturnTable(areaString, new SqlParameter("@areaid", dt.Rows[i]["areaid"].ToString().Trim()));
 					dr["areaName"] = tempAreaDt.Rows[0]["areaName"].ToString().Trim();
 
 					if(dt.Rows[i]["status"].ToString().Trim()=="Y")
@@ -116,12 +117,12 @@ namespace soltaTra.sysManage
 					dr["employeeID"] = dt.Rows[i]["employeeid"].ToString().Trim();
 					dr["employeeName"] = dt.Rows[i]["employeeName"].ToString().Trim();
 
-					string deptString = "select * from dept where deptid='" + dt.Rows[i]["deptid"].ToString().Trim() + "'";
-					DataTable tempDeptDt = db.ExecuteQueryReturnTable(deptString);
+					string deptString = "select * from dept where deptid=@deptid";
+					DataTable tempDeptDt = db.ExecuteQueryReturnTable(deptString, new SqlParameter("@deptid", dt.Rows[i]["deptid"].ToString().Trim()));
 					dr["deptName"] = tempDeptDt.Rows[0]["deptName"].ToString().Trim();
 					
-					string areaString = "select * from area where areaid='" + dt.Rows[i]["areaid"].ToString().Trim() + "'";
-					DataTable tempAreaDt = db.ExecuteQueryReturnTable(areaString);
+					string areaString = "select * from area where areaid=@areaid";
+					DataTable tempAreaDt = db.ExecuteQueryReturnTable(areaString, new SqlParameter("@areaid", dt.Rows[i]["areaid"].ToString().Trim()));
 					dr["areaName"] = tempAreaDt.Rows[0]["areaName"].ToString().Trim();
 
 					if(dt.Rows[i]["status"].ToString().Trim()=="Y")

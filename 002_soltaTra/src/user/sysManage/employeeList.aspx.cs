@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -62,11 +63,12 @@ namespace soltaTra.user.sysManage
 					dr["formID"] = dt.Rows[i]["formID"].ToString().Trim();
 					dr["employeeID"] = dt.Rows[i]["employeeid"].ToString().Trim();
 					dr["employeeName"] = dt.Rows[i]["employeeName"].ToString().Trim();
-					string sql_dept = "select * from dept where deptid='" + dt.Rows[i]["deptid"].ToString().Trim() + "'";
-					DataTable dt_dept = db.ExecuteQueryReturnTable(sql_dept);
-					dr["deptName"] = dt_dept.Rows[0]["deptName"].ToString().Trim();
-					string sql_area = "select * from area where areaid='" + dt.Rows[i]["areaid"].ToString().Trim() + "'";
-					DataTable dt_area = db.ExecuteQueryReturnTable(sql_area);
+					string sql_dept = "select * from dept where deptid=@deptid";
+					DataTable dt_dept = db.ExecuteQueryReturnTable(sql_dept, new SqlParameter("@deptid", dt.Rows[i]["deptid"].ToString().Trim()));
+					if(dt_dept.Rows.Count > 0)
+						dr["deptName"] = dt_dept.Rows[0]["deptName"].ToString().Trim();
+					string sql_area = "select * from area where areaid=@areaid";
+					DataTable dt_area = db.ExecuteQueryReturnTable(sql_area, new SqlParameter("@areaid", dt.Rows[i]["areaid"].ToString().Trim()));
 					dr["areaName"] = dt_area.Rows[0]["areaName"].ToString().Trim();
 					if(dt.Rows[i]["status"].ToString().Trim() == "Y")
 						dr["status"] = "正常";
@@ -98,11 +100,12 @@ namespace soltaTra.user.sysManage
 					dr["formID"] = dt.Rows[i]["formID"].ToString().Trim();
 					dr["employeeID"] = dt.Rows[i]["employeeid"].ToString().Trim();
 					dr["employeeName"] = dt.Rows[i]["employeeName"].ToString().Trim();
-					string sql_dept = "select * from dept where deptid='" + dt.Rows[i]["deptid"].ToString().Trim() + "'";
-					DataTable dt_dept = db.ExecuteQueryReturnTable(sql_dept);
-					dr["deptName"] = dt_dept.Rows[0]["deptName"].ToString().Trim();
-					string sql_area = "select * from area where areaid='" + dt.Rows[i]["areaid"].ToString().Trim() + "'";
-					DataTable dt_area = db.ExecuteQueryReturnTable(sql_area);
+					string sql_dept = "select * from dept where deptid=@deptid";
+					DataTable dt_dept = db.ExecuteQueryReturnTable(sql_dept, new SqlParameter("@deptid", dt.Rows[i]["deptid"].ToString().Trim()));
+					if(dt_dept.Rows.Count > 0)
+						dr["deptName"] = dt_dept.Rows[0]["deptName"].ToString().Trim();
+					string sql_area = "select * from area where areaid=@areaid";
+					DataTable dt_area = db.ExecuteQueryReturnTable(sql_area, new SqlParameter("@areaid", dt.Rows[i]["areaid"].ToString().Trim()));
 					dr["areaName"] = dt_area.Rows[0]["areaName"].ToString().Trim();
 					if(dt.Rows[i]["status"].ToString().Trim() == "Y")
 						dr["status"] = "正常";
