@@ -34,11 +34,22 @@ namespace soltaTra.Tests
 		[InlineData("user/u_contents.aspx?myDeskWeb.aspx", "/user/myDeskWeb.aspx")]
 		[InlineData("user/admin/admin_contents.aspx?childMenuList.aspx", "/user/admin/childMenuList.aspx")]
 		[InlineData("user/storage/s_contents.aspx?product_in.aspx", "/user/storage/product_in.aspx")]
+		[InlineData("user/sysManage/sys_conntents.aspx?employeeList.aspx", "/user/sysManage/employeeList.aspx")]
 		public void RedirectorsGoToTheirQueryString(string path, string location)
 		{
 			Page page = new Site().Get(path);
 			Assert.Equal(HttpStatusCode.Found, page.Status);
 			Assert.EndsWith(location, page.Location);
+		}
+
+		[Theory]
+		[InlineData("user/storage/s_contents.aspx?http://example.com/")]
+		[InlineData("user/sysManage/sys_conntents.aspx?http://example.com/")]
+		public void RedirectorsDoNotLeaveTheSite(string path)
+		{
+			Page page = new Site().Get(path);
+			Assert.Equal(HttpStatusCode.OK, page.Status);
+			Assert.Null(page.Location);
 		}
 
 		[Theory]

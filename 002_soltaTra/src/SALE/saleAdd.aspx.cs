@@ -70,16 +70,21 @@ namespace soltaTra.SALE
                     Response.Write("<script>alert('带*内容为必填项');</script>");
                     return;
                 }
+                if(Convert.ToInt32(this.productNum.Text) <= 0)
+                {
+                    Response.Write("<script>alert('销售数量必须大于0');</script>");
+                    return;
+                }
 
-                //更改总库存
+                //更改总库存, 与销售记录在同一事务中执行
+                string upProNumSQL = "";
                 if(confirmCheck.Checked)
                 {
-                    string proNumSQL = "select sum(productNum) as productNum from headquarter_Storage where pCode = '"+this.pCode.Text.ToString().Trim().Replace("'","''")+"' and areaID = '"+Session["areaID"].ToString().Trim()+"' group by pCode";
+                    string proNumSQL = "select coalesce(sum(productNum),0) as productNum from headquarter_Storage where pCode = '"+this.pCode.Text.ToString().Trim().Replace("'","''")+"' and areaID = '"+Session["areaID"].ToString().Trim()+"'";
                     DataTable proNumTable = db.ExecuteQueryReturnTable(proNumSQL);
                     if(Convert.ToInt32(this.productNum.Text) <= Convert.ToInt32(proNumTable.Rows[0]["productNum"])  )
                     {
-                        string upProNumSQL = "update headquarter_Storage set productNum = productNum - "+Convert.ToInt32(this.productNum.Text)+" where pCode = '"+this.pCode.Text.ToString().Trim().Replace("'","''")+"' and areaID = '"+Session["areaID"].ToString().Trim()+"' ";
-                        db.ExecuteTransaction(upProNumSQL);
+                        upProNumSQL = "update headquarter_Storage set productNum = productNum - "+Convert.ToInt32(this.productNum.Text)+" where pCode = '"+this.pCode.Text.ToString().Trim().Replace("'","''")+"' and areaID = '"+Session["areaID"].ToString().Trim()+"' ";
                     }
                     else
                     {
@@ -94,7 +99,7 @@ namespace soltaTra.SALE
                 DataTable areaTable = db.ExecuteQueryReturnTable(areaSQL);
 
                 string str = "insert into saleList(formid,saleID,fromClass,productName,pCode,productTypeID,productType,productSpec,productNum,money,customer,customerID,employeeID,crdate,status)values("+maxID+",'"+this.saleID.Text.ToString().Trim().Replace("'","''")+"','"+areaTable.Rows[0]["areaID"].ToString().Trim()+"','"+this.productName.Text.Trim().Replace("'","''")+"','"+this.pCode.Text.Trim().Replace("'","''")+"','"+this.productTypeID.Text.Trim().Replace("'","''")+"','"+this.productTypeName.Text.Trim().Replace("'","''")+"','"+this.productSpec.Text.Trim().Replace("'","''")+"',"+Convert.ToInt32(this.productNum.Text)+",'"+this.money.Text.Trim().Replace("'","''")+"','"+this.customer.Text.Trim().Replace("'","''")+"','','"+Session["employeeid"].ToString().Trim()+"','"+DateTime.Now.ToString().Trim()+"','N')";        
-                db.ExecuteTransaction(str);
+                db.ExecuteTransaction(upProNumSQL + ";" + str);
 
                 Response.Write("<script>alert('销售信息添加成功');window.close();</script>");
 

@@ -27,8 +27,9 @@ namespace soltaTra.SALE
                     string customerName = Request.QueryString["customerName"].ToString().Trim();
                     querySaleList(saleID,customerName);
                 }
-                catch(Exception)
+                catch(NullReferenceException)
                 {
+                    //没有查询条件时显示全部销售信息
                     saleList();
                 }
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -67,7 +68,7 @@ namespace soltaTra.i
 			this.saleChart.ChartArea.XAxis.ReverseSeries = true;
 			this.saleChart.DefaultSeries.Type = SeriesType.Line;
 			this.saleChart.ShadingEffect = false;
-			this.saleChart.FileName = "RalmeVex_" + System.DateTime.Now.ToShortDateString();
+			this.saleChart.FileName = "RalmeVex_" + System.DateTime.Now.ToString("yyyy-MM-dd");
 			
 			SeriesCollection mySeriesCollection =  new SeriesCollection();
 			Series myseries = new Series();
@@ -117,7 +118,7 @@ namespace soltaTra.i
 			this.saleChart.FileName = "RalmeVex _" + 
 									   Session["employeeid"].ToString().Trim() + 
 									   "_" + 
-									  System.DateTime.Now.ToShortDateString();
+									  System.DateTime.Now.ToString("yyyy-MM-dd");
 
 			//计算一周内的日期
 			string sqlCWD = "SELECT     " + 
@@ -215,7 +216,7 @@ namespace soltaTra.i
 										  "_" + 
 										  Session["employeeid"].ToString().Trim() + 
 										  "_" + 
-										  System.DateTime.Now.ToShortDateString();
+										  System.DateTime.Now.ToString("yyyy-MM-dd");
 			
 
 			//得到公司库存表发放记录表中的条数
@@ -233,11 +234,10 @@ namespace soltaTra.i
 				//得到当前的产品编号
 				string sqlpCode = "select pCode,sum(productNum) as productNum" + 
 								  " from headquarter_Storage"  + 
-								  " where pCode = '"  +
-								  dt.Rows[i]["pCode"].ToString().Trim().Replace("'", "''") + 
-								  "' group by pCode " ;
+								  " where pCode = @pCode and areaid = @areaID" +
+								  " group by pCode " ;
 
-				DataTable dtpCode = db.ExecuteQueryReturnTable(sqlpCode);
+				DataTable dtpCode = db.ExecuteQueryReturnTable(sqlpCode, new SqlParameter("@pCode", dt.Rows[i]["pCode"].ToString().Trim()), new SqlParameter("@areaID", Session["areaID"].ToString().Trim()));
 
 
 				//根据产品编号得到产品名称

@@ -58,7 +58,7 @@ namespace soltaTra.i
 		{
 			try
 			{
-				if(this.noticeTitle.Text.Trim() == "" && 
+				if(this.noticeTitle.Text.Trim() == "" || 
 				   this.noticeContents.Text.Trim() == "")
 				{
 					Response.Write("<script>alert('请填写标题和公告内容!');</script>");
@@ -80,7 +80,7 @@ namespace soltaTra.i
 			}
 			catch(Exception err)
 			{
-				Response.Write("<script>alert('" + err.Message.ToString().Trim() + "');</script>");
+				Response.Write("<script>alert('" + HttpUtility.JavaScriptStringEncode(err.Message.ToString().Trim()) + "');</script>");
 			}
 		}
 	}

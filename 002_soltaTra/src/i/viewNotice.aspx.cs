@@ -36,8 +36,8 @@ namespace soltaTra.i
 				db.ExecuteTransaction(sqlSR);
 
 
-				this.noticeTitle.Text = dt.Rows[0]["title"].ToString().Trim();
-				this.noticeContents.Text = dt.Rows[0]["contents"].ToString().Trim();
+				this.noticeTitle.Text = Server.HtmlEncode(dt.Rows[0]["title"].ToString().Trim());
+				this.noticeContents.Text = Server.HtmlEncode(dt.Rows[0]["contents"].ToString().Trim());
 				this.noticeGrade.Text = dt.Rows[0]["grade"].ToString().Trim();
 				this.noticeCRDate.Text = dt.Rows[0]["crDate"].ToString().Trim();
 
@@ -45,7 +45,7 @@ namespace soltaTra.i
 			}
 			catch(Exception err)
 			{
-				Response.Write("<script>alert('" + err.Message.ToString().Trim() + "');window.close();</script>");
+				Response.Write("<script>alert('" + HttpUtility.JavaScriptStringEncode(err.Message.ToString().Trim()) + "');window.close();</script>");
 			}
 		
 		}

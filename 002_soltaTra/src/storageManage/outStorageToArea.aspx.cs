@@ -68,6 +68,11 @@ namespace soltaTra.storageManage
 					Response.Write("<script>alert('带*内容为必填项');</script>");
 					return;
 				}
+				if(Convert.ToInt32(this.productNum.Text) <= 0)
+				{
+					Response.Write("<script>alert('发货数量必须大于0');</script>");
+					return;
+				}
 
 				//判断公司库中是否有该产品
 				string totalSQL = "select * from headquarter_Storage where pCode = '"+this.pCode.Text.Trim().Replace("'","''")+"' and productNum>="+Convert.ToInt32(this.productNum.Text)+"";
@@ -78,11 +83,9 @@ namespace soltaTra.storageManage
 
 					string sqlstr = "insert into outstorage(formid,outstorageID,toclass,productName,pcode,productNum,productTypeID,productType,productSpec,areaID,area,customer,crdate,employeeid,status)values("+maxID+",'"+this.outStorageID.Text.Trim().Replace("'","''")+"','1','"+this.productName.Text.Trim().Replace("'","''")+"','"+this.pCode.Text.Trim().Replace("'","''")+"','"+this.productNum.Text.Trim().Replace("'","''")+"','"+this.productTypeID.Text.Trim().Replace("'","''")+"','"+this.productTypeName.Text.Trim().Replace("'","''")+"','"+this.productSpec.Text.Trim().Replace("'","''")+"','"+this.areaID.Text.Trim().Replace("'","''")+"','"+this.area.Text.Trim().Replace("'","''")+"','','"+DateTime.Now.ToString().Trim()+"','"+Session["employeeid"].ToString().Trim()+"','N')";
 
-					db.ExecuteTransaction(sqlstr);
-
-					//修改公司仓库中存储量
+					//修改公司仓库中存储量, 与发货记录在同一事务中执行
 					string upNumSQL = "update headquarter_Storage set productNum = productNum - "+Convert.ToInt32(this.productNum.Text)+" where pCode = '"+this.pCode.Text.ToString().Trim().Replace("'","''")+"'";
-					db.ExecuteTransaction(upNumSQL);
+					db.ExecuteTransaction(sqlstr + ";" + upNumSQL);
 
 				}
 				else

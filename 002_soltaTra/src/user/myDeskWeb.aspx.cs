@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -93,7 +94,7 @@ namespace soltaTra.user
             saleChart.DefaultSeries.Type = SeriesType.StackedColumn;
             // Temporary image filename
             saleChart.FileName = "RalmeVex " + Session["areaID"].ToString().Trim() + "_" + Session["employeeid"].ToString().Trim()
-                                  + "_" + System.DateTime.Now.ToShortDateString();
+                                  + "_" + System.DateTime.Now.ToString("yyyy-MM-dd");
 
 
 
@@ -128,24 +129,24 @@ namespace soltaTra.user
                     {
                         case 0://mon
 
-                            s1.Elements.Add(new Element("Mon" + "(" + dtWeekDate.Rows[0][0].ToString().Trim() + ")", System.Convert.ToInt32(dt1.Rows[j]["productNum"])));
-                            s1.Elements.Add(new Element("Tue" + "(" + dtWeekDate.Rows[0][1].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Wed" + "(" + dtWeekDate.Rows[0][2].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Thr" + "(" + dtWeekDate.Rows[0][3].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Fri" + "(" + dtWeekDate.Rows[0][4].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Sat" + "(" + dtWeekDate.Rows[0][5].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Sun" + "(" + dtWeekDate.Rows[0][6].ToString().Trim() + ")", 0));
+                            s1.Elements.Add(new Element("Mon", System.Convert.ToInt32(dt1.Rows[j]["productNum"])));
+                            s1.Elements.Add(new Element("Tue", 0));
+                            s1.Elements.Add(new Element("Wed", 0));
+                            s1.Elements.Add(new Element("Thr", 0));
+                            s1.Elements.Add(new Element("Fri", 0));
+                            s1.Elements.Add(new Element("Sat", 0));
+                            s1.Elements.Add(new Element("Sun", 0));
                             break;
 
 
                         case 1://Tue
-                            s1.Elements.Add(new Element("Mon" + "(" + dtWeekDate.Rows[0][0].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Tue" + "(" + dtWeekDate.Rows[0][1].ToString().Trim() + ")", System.Convert.ToInt32(dt1.Rows[j]["productNum"])));
-                            s1.Elements.Add(new Element("Wed" + "(" + dtWeekDate.Rows[0][2].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Thr" + "(" + dtWeekDate.Rows[0][3].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Fri" + "(" + dtWeekDate.Rows[0][4].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Sat" + "(" + dtWeekDate.Rows[0][5].ToString().Trim() + ")", 0));
-                            s1.Elements.Add(new Element("Sun" + "(" + dtWeekDate.Rows[0][6].ToString().Trim() + ")", 0));
+                            s1.Elements.Add(new Element("Mon", 0));
+                            s1.Elements.Add(new Element("Tue", System.Convert.ToInt32(dt1.Rows[j]["productNum"])));
+                            s1.Elements.Add(new Element("Wed", 0));
+                            s1.Elements.Add(new Element("Thr", 0));
+                            s1.Elements.Add(new Element("Fri", 0));
+                            s1.Elements.Add(new Element("Sat", 0));
+                            s1.Elements.Add(new Element("Sun", 0));
                             break;
 
                         case 2://Wed
@@ -237,7 +238,7 @@ namespace soltaTra.user
 
             // Temporary image filename
             storageChart.FileName = "RalmeVex " + Session["areaID"].ToString().Trim() + "_" + Session["employeeid"].ToString().Trim()
-                                               + "_" + System.DateTime.Now.ToShortDateString();
+                                               + "_" + System.DateTime.Now.ToString("yyyy-MM-dd");
             #endregion
 
             #region Create a SeriesCollection and add some Series objects to it:
@@ -253,9 +254,8 @@ namespace soltaTra.user
             {
 
                 string sql1 =
-                    "select pCode,sum(productNum) as productNum from branch_Storage  where pCode = '" + ToSqlText(dt.Rows[i]["pCode"].ToString().Trim())
-                           + "' group by pCode ";
-                DataTable dt1 = db.ExecuteQueryReturnTable(sql1);
+                    "select pCode,sum(productNum) as productNum from branch_Storage  where pCode = @pCode and areaid = @areaID group by pCode ";
+                DataTable dt1 = db.ExecuteQueryReturnTable(sql1, new SqlParameter("@pCode", dt.Rows[i]["pCode"].ToString().Trim()), new SqlParameter("@areaID", Session["areaID"].ToString().Trim()));
 
                 string findProductInfoSql = "select * from headquarter_Storage where pCode = '" + ToSqlText(dt1.Rows[0]["pCode"].ToString().Trim()) + "'";
                 DataTable dtProduct = db.ExecuteQueryReturnTable(findProductInfoSql);

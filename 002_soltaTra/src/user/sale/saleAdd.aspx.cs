@@ -69,15 +69,21 @@ namespace soltaTra.user.sale
 					Response.Write("<script>alert('带*内容为必填项');</script>");
 					return;
 				}
+				if(Convert.ToInt32(productNum.Text) <= 0)
+				{
+					Response.Write("<script>alert('销售数量必须大于0');</script>");
+					return;
+				}
+				//库存的修改与销售记录在同一事务中执行
+				string sql2 = "";
 				if(confirmCheck.Checked)
 				{
 					string sql;
-					sql = "select sum(productNum) as productNum from branch_storage where pCode = '" + pCode.Text.ToString().Trim().Replace("'", "''") + "' and areaID = '" + Session["areaID"].ToString().Trim() + "' group by pCode";
+					sql = "select coalesce(sum(productNum),0) as productNum from branch_storage where pCode = '" + pCode.Text.ToString().Trim().Replace("'", "''") + "' and areaID = '" + Session["areaID"].ToString().Trim() + "'";
 					DataTable dt_count_productNum = db.ExecuteQueryReturnTable(sql);
 					if(Convert.ToInt32(productNum.Text) <= Convert.ToInt32(dt_count_productNum.Rows[0]["productNum"]))
 					{
-						string sql2 = "update branch_storage set productNum = productNum - " + Convert.ToInt32(productNum.Text) + " where pCode = '" + pCode.Text.ToString().Trim().Replace("'", "''") + "' and areaID = '" + Session["areaID"].ToString().Trim() + "' ";
-						db.ExecuteTransaction(sql2);
+						sql2 = "update branch_storage set productNum = productNum - " + Convert.ToInt32(productNum.Text) + " where pCode = '" + pCode.Text.ToString().Trim().Replace("'", "''") + "' and areaID = '" + Session["areaID"].ToString().Trim() + "' ";
 					}
 					else
 					{
@@ -97,7 +103,7 @@ namespace soltaTra.user.sale
 							formID + ",'" + saleID.Text.Trim().Replace("'", "''") + "','" + fromClass + "','" + productName.Text.Trim().Replace("'", "''") + "','" + pCode.Text.Trim().Replace("'", "''") + "','" + productTypeID.Text.Trim().Replace("'", "''") + "','" +
 							productTypeName.Text.Trim().Replace("'", "''") + "','" + productSpec.Text.Trim().Replace("'", "''") + "'," + Convert.ToInt32(productNum.Text)  + ",'" + money.Text.Trim().Replace("'", "''") + "','" + customer.Text.Trim().Replace("'", "''") + "','','" +
 							Session["employeeid"].ToString().Trim() + "','" + System.DateTime.Now.ToString().Trim() + "','N')";
-				db.ExecuteTransaction(sql_insert);
+				db.ExecuteTransaction(sql2 + ";" + sql_insert);
                 Response.Write("<script>alert('销售信息添加成功');window.close();</script>");
 			}
 			catch(Exception)

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -21,19 +22,20 @@ namespace soltaTra.user.storage
 			try
 			{
 				int id = Convert.ToInt32(Request.QueryString["id"]);
-				string sql = "select * from outStorage where formid=" + id + "";
-				DataTable dt = db.ExecuteQueryReturnTable(sql);
+				//只确认发往本区域且未入库的发货单
+				string sql = "select * from outStorage where formid=" + id + " and areaid = @areaID and status='N'";
+				DataTable dt = db.ExecuteQueryReturnTable(sql, new SqlParameter("@areaID", Session["areaID"].ToString().Trim()));
+				//与库存的修改在同一事务中执行
 				string sql2 = "update outStorage set status='Y',getDate='" + System.DateTime.Now.ToString().Trim() + "' where formid=" + id + "";
-				db.ExecuteTransaction(sql2);
-				string sql3 = "select * from branch_Storage where pCode = '" + dt.Rows[0]["pCode"].ToString().Trim() + "' and areaid = '" + Session["areaID"].ToString().Trim() + "'";
-				DataTable dt1 = db.ExecuteQueryReturnTable(sql3);
+				string sql3 = "select * from branch_Storage where pCode = @pCode and areaid = @areaID";
+				DataTable dt1 = db.ExecuteQueryReturnTable(sql3, new SqlParameter("@pCode", dt.Rows[0]["pCode"].ToString().Trim()), new SqlParameter("@areaID", Session["areaID"].ToString().Trim()));
 
 				if((dt1.Rows.Count > 0) && (dt1.Rows.Count == 1))
 				{
 					
-					string sql1 = "update branch_Storage set productNum = productNum + " + Convert.ToInt32(dt.Rows[0]["productNum"]) + "  where pCode='" + dt1.Rows[0]["pCode"].ToString().Trim() + "'" +
-								"and areaid = '" + Session["areaID"].ToString().Trim() + "'";
-					db.ExecuteTransaction(sql1);
+					string sql1 = "update branch_Storage set productNum = productNum + " + Convert.ToInt32(dt.Rows[0]["productNum"]) + "  where pCode=@pCode " +
+								"and areaid = @areaID";
+					db.ExecuteTransaction(sql2 + ";" + sql1, new SqlParameter("@pCode", dt1.Rows[0]["pCode"].ToString().Trim()), new SqlParameter("@areaID", Session["areaID"].ToString().Trim()));
 					Response.Write("<script>alert('产品入库成功');window.close();</script>");
 				}
 					//do not have the product in product Storage
@@ -42,9 +44,10 @@ namespace soltaTra.user.storage
 					int maxid;
 					maxid = dbAction.getmaxID("formid","branch_storage");
 					string sql1 = "insert into branch_Storage(formid,pcode,productName,productType,productSpec,productNum,areaID)values(" +
-								maxid + ",'" + dt.Rows[0]["pCode"].ToString().Trim() + "','" + dt.Rows[0]["productName"].ToString().Trim() + "','" +  dt.Rows[0]["productType"].ToString().Trim() + "','" + dt.Rows[0]["productSpec"].ToString().Trim() + "'," +
-								 Convert.ToInt32(dt.Rows[0]["productNum"]) + ",'" + Session["areaID"].ToString().Trim() + "') ";
-					db.ExecuteTransaction(sql1);
+								maxid + ",@pCode,@productName,@productType,@productSpec," +
+								 Convert.ToInt32(dt.Rows[0]["productNum"]) + ",@areaID) ";
+					db.ExecuteTransaction(sql2 + ";" + sql1, new SqlParameter("@pCode", dt.Rows[0]["pCode"].ToString().Trim()), new SqlParameter("@productName", dt.Rows[0]["productName"].ToString().Trim()),
+						new SqlParameter("@productType", dt.Rows[0]["productType"].ToString().Trim()), new SqlParameter("@productSpec", dt.Rows[0]["productSpec"].ToString().Trim()), new SqlParameter("@areaID", Session["areaID"].ToString().Trim()));
 					Response.Write("<script>alert('产品入库成功');window.close();</script>");
 				}
 			}

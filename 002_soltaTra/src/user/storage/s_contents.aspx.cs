@@ -10,7 +10,9 @@ namespace soltaTra.user.storage
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			string oldurl = Request.ServerVariables["Query_String"].Trim();
-			Response.Redirect(oldurl);
+			// Only a relative address within this site is followed.
+			if(Uri.IsWellFormedUriString(oldurl, UriKind.Relative) && !oldurl.StartsWith("/"))
+				Response.Redirect(oldurl);
 		}
 		#region Web 窗体设计器生成的代码
 		override protected void OnInit(EventArgs e)
