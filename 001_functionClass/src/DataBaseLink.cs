@@ -59,7 +59,7 @@ namespace functionClass
 				objDatatable = new DataTable();
 				// Both branches set the text and fill the same way; the first just opens the
 				// connection beforehand.
-				if(objConn.State!=(System.Data.ConnectionState)ConnectionState.Open)
+				if(objConn.State!=ConnectionState.Open)
 				{
 					OpenConnection();
 					objDA.SelectCommand.CommandText = Query;
@@ -103,7 +103,7 @@ namespace functionClass
 			{
 				DataSet ds = new DataSet();
 				
-				if(objConn.State!=(System.Data.ConnectionState)ConnectionState.Open)
+				if(objConn.State!=ConnectionState.Open)
 				{
 					OpenConnection();
 					objDA.SelectCommand.CommandText = Query;
@@ -128,7 +128,7 @@ namespace functionClass
 		{
 			try
 			{
-				if(objConn.State!=(System.Data.ConnectionState)ConnectionState.Open)
+				if(objConn.State!=ConnectionState.Open)
 					OpenConnection();
 				// A fresh command on the shared connection, so the adapter's parameters never
 				// apply here.
@@ -149,7 +149,7 @@ namespace functionClass
 			{
 				// Only Closed or Broken connections are reopened, and the connection string is
 				// read from settings again each time.
-				if(objConn.State==(System.Data.ConnectionState)ConnectionState.Closed||objConn.State==(System.Data.ConnectionState)ConnectionState.Broken)
+				if(objConn.State==ConnectionState.Closed||objConn.State==ConnectionState.Broken)
 				{
 					objConn.ConnectionString = GetConnectionString();
 					objConn.Open();
@@ -176,7 +176,7 @@ namespace functionClass
 		/// </summary>
 		public void ExecuteTransaction(string Query, params SqlParameter[] Parameters)
 		{
-			if(objConn.State == (System.Data.ConnectionState)ConnectionState.Closed)
+			if(objConn.State == ConnectionState.Closed)
 				objConn.Open();
 			SqlTransaction TnTransation = objConn.BeginTransaction();
 			try

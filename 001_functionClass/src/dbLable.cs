@@ -17,7 +17,7 @@ namespace functionClass
 		/// <summary>
 		/// 获取最大ID
 		/// </summary>
-		/// <param name="DbLable">获取字段</param>
+		/// <param name="dbLable">获取字段</param>
 		/// <param name="dbTable">数据库表</param>
 		/// <returns>返回最大ID+1</returns>
 		public int getmaxID(string dbLable,string dbTable)
@@ -65,8 +65,7 @@ namespace functionClass
 				// Returns only the first table's columns for rows whose link value matches; a null
 				// value is sent as DBNull.
 				string strSql = "select a.* from "+table1Name+" a,"+table2Name+" b where a."+linkLable+" = b."+linkLable+" and a."+linkLable+" = @linkLableValue";
-				DataTable dt = db.ExecuteQueryReturnTable(strSql, new SqlParameter("@linkLableValue", (object)linkLableValue ?? DBNull.Value));
-				return dt;
+				return db.ExecuteQueryReturnTable(strSql, new SqlParameter("@linkLableValue", (object)linkLableValue ?? DBNull.Value));
 			}
 			catch(Exception e)
 			{

@@ -19,18 +19,17 @@ namespace functionClass
 			try
 			{
 				string returnStr = "";
-				string cYear    = Convert.ToDateTime(formatDateTime).Year.ToString().Trim();
-				string cMonth   = Convert.ToDateTime(formatDateTime).Month.ToString().Trim();
+				string cYear    = formatDateTime.Year.ToString().Trim();
+				string cMonth   = formatDateTime.Month.ToString().Trim();
 				if(cMonth.Length == 1) cMonth = "0"+cMonth;
-				string cDate    = Convert.ToDateTime(formatDateTime).Day.ToString().Trim();
+				string cDate    = formatDateTime.Day.ToString().Trim();
 				if(cDate.Length == 1) cDate = "0"+cDate;
-				string cHour    = Convert.ToDateTime(formatDateTime).Hour.ToString().Trim();
+				string cHour    = formatDateTime.Hour.ToString().Trim();
 				if(cHour.Length == 1) cHour = "0"+cHour;
-				string cMinute = Convert.ToDateTime(formatDateTime).Minute.ToString().Trim();
+				string cMinute = formatDateTime.Minute.ToString().Trim();
 				if(cMinute.Length == 1) cMinute = "0"+cMinute;
-				string cSecond = Convert.ToDateTime(formatDateTime).Second.ToString().Trim();
+				string cSecond = formatDateTime.Second.ToString().Trim();
 				if(cSecond.Length == 1) cSecond = "0"+cSecond;
-				string cMillisecond = Convert.ToDateTime(formatDateTime).Millisecond.ToString().Trim();
 			
 				// Style names are compared exactly, case included; an unknown style returns an
 				// empty string.

@@ -47,8 +47,7 @@ namespace functionClass
 				GetUserInfo(userID);
 				string strSql = "select * from rule_ParentModule where DepartID = @DepartID and ParentModuleID = @ParentModuleID";
 				DataTable dt = db.ExecuteQueryReturnTable(strSql, new SqlParameter("@DepartID", DepartID.Trim()), new SqlParameter("@ParentModuleID", parentModuleID.Trim()));
-				int length = dt.Rows.Count;
-				if(length>0)
+				if(dt.Rows.Count>0)
 					return true;
 				else
 					return false;
@@ -69,8 +68,7 @@ namespace functionClass
 			{	GetUserInfo(userID);
 				string strSql = "select * from rule_childModule where DepartID = @DepartID and ChildModuleID = @ChildModuleID";
 				DataTable dt = db.ExecuteQueryReturnTable(strSql, new SqlParameter("@DepartID", DepartID.Trim()), new SqlParameter("@ChildModuleID", childModuleID.Trim()));
-				int length = dt.Rows.Count;
-				if(length>0)
+				if(dt.Rows.Count>0)
 					return true;
 				else
 					return false;
