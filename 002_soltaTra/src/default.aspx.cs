@@ -135,7 +135,7 @@ namespace soltaTra
             Random r = new Random();
             for (int i = 0; i < 4; i++)
             {
-                double d = (double)(r.NextDouble());
+                double d = r.NextDouble();
                 s1 = s1 + chars[Convert.ToInt32((chars.Length - 1) * d)];
             }
 

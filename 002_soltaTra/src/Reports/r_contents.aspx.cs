@@ -12,9 +12,9 @@ namespace soltaTra.Reports
 	{
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			string folderPath = Request.ServerVariables["Query_String"].Trim();
-			if(IsLocalUrl(folderPath))
-				Response.Redirect(folderPath);
+			string queryString = Request.ServerVariables["Query_String"].Trim();
+			if(IsLocalUrl(queryString))
+				Response.Redirect(queryString);
 		}
 
 		private static bool IsLocalUrl(string url)

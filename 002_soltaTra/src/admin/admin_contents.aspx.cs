@@ -19,12 +19,12 @@ namespace soltaTra.admin
 		{
 			// The whole raw query string is the redirect target, not a named parameter, so a link
 			// reads "admin_contents.aspx?somepage.aspx".
-			string selectType = Request.ServerVariables["Query_String"].Trim();
+			string queryString = Request.ServerVariables["Query_String"].Trim();
 			// Only relative addresses within this site are followed. For anything else no redirect
 			// happens and the page is served as is.
-			if(isLocalUrl(selectType))
+			if(isLocalUrl(queryString))
 			{
-				Response.Redirect(selectType);
+				Response.Redirect(queryString);
 			}
 		}
 

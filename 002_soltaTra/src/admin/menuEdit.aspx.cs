@@ -41,10 +41,10 @@ namespace soltaTra.admin
 				string menuData = Request.ServerVariables["Query_String"].ToString().Trim();
 				//分割页面传过来的字符串
 				string[] mn = menuData.Split('/');
-				//此菜单id
-				string menuid = mn[0];
+				//此菜单类型参数
+				string menuTypeData = mn[0];
 				//得到类型
-				string[] type = menuid.Split('=');
+				string[] type = menuTypeData.Split('=');
 				//此菜单类型
 				string menutype = type[1].ToString().Trim();
 				//如果为查看

@@ -19,10 +19,10 @@ namespace soltaTra.i
 		{
 			// The whole raw query string is the redirect target, not a named parameter, as in
 			// "i_contents.aspx?somepage.aspx".
-			string selectType = Request.ServerVariables["Query_String"].Trim();
-			if(isLocalUrl(selectType))
+			string queryString = Request.ServerVariables["Query_String"].Trim();
+			if(isLocalUrl(queryString))
 			{
-				Response.Redirect(selectType);
+				Response.Redirect(queryString);
 			}
 		}
 

@@ -14,10 +14,10 @@ namespace soltaTra.product
 	{
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			string ndi = Request.ServerVariables["Query_String"].Trim();
+			string queryString = Request.ServerVariables["Query_String"].Trim();
 			// Only a relative address within this site is followed.
-			if(Uri.IsWellFormedUriString(ndi, UriKind.Relative) && !ndi.StartsWith("/"))
-				Response.Redirect(ndi);
+			if(Uri.IsWellFormedUriString(queryString, UriKind.Relative) && !queryString.StartsWith("/"))
+				Response.Redirect(queryString);
 
 		}
 

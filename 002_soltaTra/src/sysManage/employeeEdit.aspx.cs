@@ -59,12 +59,12 @@ namespace soltaTra.sysManage
 			areaID.Text = dt.Rows[0]["areaID"].ToString().Trim();
 
 			string deptString = "select * from dept where deptID=@deptID";
-			DataTable tempDt = db.ExecuteQueryReturnTable(deptString, new SqlParameter("@deptID", dt.Rows[0]["deptID"].ToString().Trim()));
-			dept.Text = tempDt.Rows[0]["deptName"].ToString().Trim();
+			DataTable tempDeptDt = db.ExecuteQueryReturnTable(deptString, new SqlParameter("@deptID", dt.Rows[0]["deptID"].ToString().Trim()));
+			dept.Text = tempDeptDt.Rows[0]["deptName"].ToString().Trim();
 
 			string areaString = "select * from area where areaID=@areaID";
-			DataTable tempDt2 = db.ExecuteQueryReturnTable(areaString, new SqlParameter("@areaID", dt.Rows[0]["areaID"].ToString().Trim()));
-			area.Text = tempDt2.Rows[0]["areaName"].ToString().Trim();
+			DataTable tempAreaDt = db.ExecuteQueryReturnTable(areaString, new SqlParameter("@areaID", dt.Rows[0]["areaID"].ToString().Trim()));
+			area.Text = tempAreaDt.Rows[0]["areaName"].ToString().Trim();
 
 
 			status.Items.FindByValue(dt.Rows[0]["status"].ToString().Trim()).Selected = true;

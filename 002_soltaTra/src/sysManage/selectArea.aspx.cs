@@ -22,8 +22,8 @@ namespace soltaTra.sysManage
 		{
 			try
 			{
-				string deptSql = "select * from area ";
-				DataTable returnDt = db.ExecuteQueryReturnTable(deptSql);
+				string areaSql = "select * from area ";
+				DataTable returnDt = db.ExecuteQueryReturnTable(areaSql);
 				areaListRp.DataSource	= returnDt.DefaultView; 
 				areaListRp.DataBind();	
 			}

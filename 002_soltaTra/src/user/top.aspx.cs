@@ -169,8 +169,8 @@ namespace soltaTra.user
 
 
                 #region 父菜单行数
-                string selectNum2 = "select * from u_parentMenu ";
-                parentMenuDt = db.ExecuteQueryReturnTable(selectNum2);
+                string parentMenuCmd = "select * from u_parentMenu ";
+                parentMenuDt = db.ExecuteQueryReturnTable(parentMenuCmd);
                 parentMenuCount = parentMenuDt.Rows.Count;
                 #endregion
             }
