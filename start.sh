@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
 # Builds everything and serves the site on 127.0.0.1: the SQL Server replacement (stubs/SqlServer),
-# fastcgi-mono-server4 with the web root 002_soltaTra/src, and nginx in front (host/nginx.conf).
+# fastcgi-mono-server4 with the web root soltaTra/src, and nginx in front (host/nginx.conf).
 #
 #   ./start.sh         serve on http://127.0.0.1:${WEB_PORT:-8080}/ until Ctrl-C; the database is
-#                      002_soltaTra/db/soltaTra.db, made from db/schema.sql when it is missing
+#                      soltaTra/db/soltaTra.db, made from db/schema.sql when it is missing
 #   ./start.sh test    the same on free ports with a fresh database, run the tests, stop (further
 #                      arguments go to dotnet test, e.g. --filter SysManageTests)
 set -euo pipefail
@@ -29,11 +29,11 @@ if [ "$mode" = test ]; then
 	database=$run/soltaTra.db
 else
 	web=${WEB_PORT:-8080}; fcgi=${FCGI_PORT:-9000}; db=${DB_PORT:-14330}
-	database=$root/002_soltaTra/db/soltaTra.db
+	database=$root/soltaTra/db/soltaTra.db
 fi
 
 # The site and the tests read the connection string from here (web.config's appSettings file).
-cat > 002_soltaTra/src/connection.config <<EOF
+cat > soltaTra/src/connection.config <<EOF
 <appSettings>
   <add key="connectionstring" value="Data Source=127.0.0.1,$db;Initial Catalog=soltaTra;User ID=sa;Password=sa" />
 </appSettings>
@@ -41,12 +41,12 @@ EOF
 
 dotnet build soltaTra.slnx -nologo -v q -clp:ErrorsOnly
 
-mono stubs/SqlServer/bin/SqlServer.exe "$db" "$database" 002_soltaTra/db/schema.sql > "$run/sqlserver.log" 2>&1 &
+mono stubs/SqlServer/bin/SqlServer.exe "$db" "$database" soltaTra/db/schema.sql > "$run/sqlserver.log" 2>&1 &
 pids+=($!)
-fastcgi-mono-server4 /applications=/:"$root/002_soltaTra/src" /socket=tcp:127.0.0.1:"$fcgi" > "$run/fastcgi.log" 2>&1 &
+fastcgi-mono-server4 /applications=/:"$root/soltaTra/src" /socket=tcp:127.0.0.1:"$fcgi" > "$run/fastcgi.log" 2>&1 &
 pids+=($!)
 mkdir -p "$run/nginx"; chmod 755 "$run" "$run/nginx"
-sed -e "s|@WEBPORT@|$web|; s|@FCGIPORT@|$fcgi|; s|@ROOT@|$root/002_soltaTra/src|; s|@RUN@|$run/nginx|g" host/nginx.conf > "$run/nginx.conf"
+sed -e "s|@WEBPORT@|$web|; s|@FCGIPORT@|$fcgi|; s|@ROOT@|$root/soltaTra/src|; s|@RUN@|$run/nginx|g" host/nginx.conf > "$run/nginx.conf"
 nginx -c "$run/nginx.conf" -p "$run/nginx" -e "$run/nginx/nginx-error.log" &
 pids+=($!)
 
@@ -63,7 +63,7 @@ if [ "$code" != 200 ]; then
 fi
 
 if [ "$mode" = test ]; then
-	SITE_URL=$url WEB_ROOT=$root/002_soltaTra/src dotnet test tests/soltaTra.Tests.csproj --no-build -nologo "${@:2}"
+	SITE_URL=$url WEB_ROOT=$root/soltaTra/src dotnet test tests/soltaTra.Tests.csproj --no-build -nologo "${@:2}"
 else
 	echo "The site is served at ${url}default.aspx (Ctrl-C stops it)"
 	wait

@@ -27,7 +27,7 @@ namespace soltaTra.Tests
 	{
 		public const string LicenceExpired = "软件授权已过期";
 		public static readonly string Url = Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8080/";
-		public static readonly string WebRoot = Environment.GetEnvironmentVariable("WEB_ROOT") ?? "../002_soltaTra/src";
+		public static readonly string WebRoot = Environment.GetEnvironmentVariable("WEB_ROOT") ?? "../soltaTra/src";
 
 		private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
 
